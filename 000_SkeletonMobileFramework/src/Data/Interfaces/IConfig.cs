@@ -1,0 +1,18 @@
+namespace Skeleton.Mobile.Framework.Data.Interfaces
+{
+    /// <summary>
+    /// The app's settings for the framework's service calls.
+    /// </summary>
+    public interface IConfig
+    {
+        /// <summary>
+        /// The XML namespace of the services' messages.
+        /// </summary>
+        string XmlNamespace { get; }
+
+        /// <summary>
+        /// Whether logout dates are sent in UTC.
+        /// </summary>
+        bool DateLogoutInUTC { get; }
+    }
+}

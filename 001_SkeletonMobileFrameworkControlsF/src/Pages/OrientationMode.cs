@@ -1,0 +1,8 @@
+namespace Skeleton.Mobile.Framework.Controls.Forms.Pages
+{
+    public enum OrientationMode
+    {
+        Portrait,
+        Landscape
+    }
+}
