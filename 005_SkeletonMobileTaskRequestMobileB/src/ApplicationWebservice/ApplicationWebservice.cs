@@ -5,7 +5,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ActionVerifyInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ActionVerifyInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class ActionVerifyInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -77,7 +77,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="LoginDetailInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LoginDetailInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class LoginDetailInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -97,7 +97,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="LoginLogoutInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LoginLogoutInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class LoginLogoutInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -117,7 +117,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="LoginNewInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LoginNewInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class LoginNewInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -163,7 +163,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="LoginRefreshInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LoginRefreshInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class LoginRefreshInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -183,7 +183,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="SettingsAllPublicInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SettingsAllPublicInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class SettingsAllPublicInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -203,7 +203,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="UserEditLoginInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserEditLoginInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class UserEditLoginInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -249,7 +249,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="UserEditPasswordInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserEditPasswordInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class UserEditPasswordInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -308,7 +308,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="DocumentDetailInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DocumentDetailInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class DocumentDetailInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -341,7 +341,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityDocumentAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityDocumentAllInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityDocumentAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -387,7 +387,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityDocumentNewInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityDocumentNewInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityDocumentNewInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -407,7 +407,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityDocumentDelInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityDocumentDelInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityDocumentDelInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -453,7 +453,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityLogAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityLogAllInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityLogAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -499,7 +499,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteAllInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityNoteAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -545,7 +545,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteDelInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteDelInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityNoteDelInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -591,7 +591,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteDetailInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteDetailInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityNoteDetailInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -650,7 +650,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteEditInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteEditInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityNoteEditInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -722,7 +722,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteNewInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNoteNewInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class EntityNoteNewInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -781,132 +781,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ProjectAllUserInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
-    [System.SerializableAttribute()]
-    public partial class ProjectAllUserInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
-    [System.SerializableAttribute()]
-    public partial class RequestAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string DateFromField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string DateToField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private bool HistoryField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private bool MyWorkField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int MyWorkTypeField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
-        public string DateFrom {
-            get {
-                return this.DateFromField;
-            }
-            set {
-                this.DateFromField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=4)]
-        public string DateTo {
-            get {
-                return this.DateToField;
-            }
-            set {
-                this.DateToField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
-        public bool History {
-            get {
-                return this.HistoryField;
-            }
-            set {
-                this.HistoryField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
-        public bool MyWork {
-            get {
-                return this.MyWorkField;
-            }
-            set {
-                this.MyWorkField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
-        public int MyWorkType {
-            get {
-                return this.MyWorkTypeField;
-            }
-            set {
-                this.MyWorkTypeField = value;
-            }
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestAllMyWorkInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
-    [System.SerializableAttribute()]
-    public partial class RequestAllMyWorkInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestStateAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RequestStateAllInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class RequestStateAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -926,7 +801,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="CategoryAllProjectInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CategoryAllProjectInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class CategoryAllProjectInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -959,7 +834,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ProjectUserAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ProjectUserAllInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class ProjectUserAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -992,7 +867,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestDetailInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RequestDetailInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class RequestDetailInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -1025,7 +900,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestEditInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RequestEditInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class RequestEditInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -1201,7 +1076,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestNewInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RequestNewInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class RequestNewInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -1338,7 +1213,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="SeverityAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SeverityAllInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class SeverityAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -1358,7 +1233,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="SourceAllProjectInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SourceAllProjectInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class SourceAllProjectInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -1391,7 +1266,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="VersionAllProjectInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="VersionAllProjectInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class VersionAllProjectInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
@@ -1424,141 +1299,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="MemberDetailLoginInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MemberDetailLoginInput", Namespace="http://schemas.datacontract.org/2004/07/Skeleton.Framework")]
     [System.SerializableAttribute()]
     public partial class MemberDetailLoginInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestEditRequestStateInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
-    [System.SerializableAttribute()]
-    public partial class RequestEditRequestStateInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int ReqIDField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int RequestStateIDField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
-        public int ReqID {
-            get {
-                return this.ReqIDField;
-            }
-            set {
-                this.ReqIDField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
-        public int RequestStateID {
-            get {
-                return this.RequestStateIDField;
-            }
-            set {
-                this.RequestStateIDField = value;
-            }
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestStateAllRequestInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
-    [System.SerializableAttribute()]
-    public partial class RequestStateAllRequestInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int ReqIDField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
-        public int ReqID {
-            get {
-                return this.ReqIDField;
-            }
-            set {
-                this.ReqIDField = value;
-            }
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestStateTreeDetailInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
-    [System.SerializableAttribute()]
-    public partial class RequestStateTreeDetailInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int RequestStateIDField;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
-        public int RequestStateID {
-            get {
-                return this.RequestStateIDField;
-            }
-            set {
-                this.RequestStateIDField = value;
-            }
-        }
-    }
-    
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="WorksheetAllInput", Namespace="http://schemas.datacontract.org/2004/07/IxvatraApp")]
-    [System.SerializableAttribute()]
-    public partial class WorksheetAllInput : IxvatraAppContracts.ApplicationInput, System.Runtime.Serialization.IExtensibleDataObject {
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
@@ -1577,349 +1320,6 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
 
 namespace Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice {
     
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://taskservice.example/", ConfigurationName="ApplicationWebservice.IApplicationWebservice")]
-    public interface IApplicationWebservice {
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/ActionVerify", ReplyAction="http://taskservice.example/IApplicationWebservice/ActionVerifyResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="ActionVerifyOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginActionVerify(ActionVerifyInput actionVerifyInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<ActionVerifyOutput> EndActionVerify(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/LoginDetail", ReplyAction="http://taskservice.example/IApplicationWebservice/LoginDetailResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="LoginDetailOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginLoginDetail(LoginDetailInput loginDetailInput, System.AsyncCallback callback, object asyncState);
-        
-        LoginDetailOutput EndLoginDetail(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/LoginLogout", ReplyAction="http://taskservice.example/IApplicationWebservice/LoginLogoutResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(SknkSoap.fault), Action="http://taskservice.example/IApplicationWebservice/LoginLogout90", Name="fault", Namespace="http://taskservice.example/")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(SknkSoap.fault))]
-        System.IAsyncResult BeginLoginLogout(LoginLogoutInput loginLogoutInput, System.AsyncCallback callback, object asyncState);
-        
-        void EndLoginLogout(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/LoginNew", ReplyAction="http://taskservice.example/IApplicationWebservice/LoginNewResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="LoginNewOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginLoginNew(LoginNewInput loginNewInput, System.AsyncCallback callback, object asyncState);
-        
-        LoginNewOutput EndLoginNew(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/LoginRefresh", ReplyAction="http://taskservice.example/IApplicationWebservice/LoginRefreshResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(SknkSoap.fault), Action="http://taskservice.example/IApplicationWebservice/LoginRefresh90", Name="fault", Namespace="http://taskservice.example/")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(SknkSoap.fault))]
-        System.IAsyncResult BeginLoginRefresh(LoginRefreshInput loginRefreshInput, System.AsyncCallback callback, object asyncState);
-        
-        void EndLoginRefresh(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/SettingsAllPublic", ReplyAction="http://taskservice.example/IApplicationWebservice/SettingsAllPublicResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="SettingsAllPublicOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginSettingsAllPublic(SettingsAllPublicInput settingsAllPublicInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<SettingsAllPublicOutput> EndSettingsAllPublic(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/UserEditLogin", ReplyAction="http://taskservice.example/IApplicationWebservice/UserEditLoginResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="UserEditLoginOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginUserEditLogin(UserEditLoginInput userEditLoginInput, System.AsyncCallback callback, object asyncState);
-        
-        UserEditLoginOutput EndUserEditLogin(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/UserEditPassword", ReplyAction="http://taskservice.example/IApplicationWebservice/UserEditPasswordResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="UserEditPasswordOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginUserEditPassword(UserEditPasswordInput userEditPasswordInput, System.AsyncCallback callback, object asyncState);
-        
-        UserEditPasswordOutput EndUserEditPassword(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/DocumentDetail", ReplyAction="http://taskservice.example/IApplicationWebservice/DocumentDetailResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="DocumentDetailOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginDocumentDetail(DocumentDetailInput documentDetailInput, System.AsyncCallback callback, object asyncState);
-        
-        DocumentDetailOutput EndDocumentDetail(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityDocumentAll", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityDocumentAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="EntityDocumentAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginEntityDocumentAll(EntityDocumentAllInput entityDocumentAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<EntityDocumentAllOutput> EndEntityDocumentAll(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityDocumentNew", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityDocumentNewResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="EntityDocumentNewOut")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginEntityDocumentNew(EntityDocumentNewInput entityDocumentNewInput, System.AsyncCallback callback, object asyncState);
-        
-        EntityDocumentNewOut EndEntityDocumentNew(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityDocumentDel", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityDocumentDelResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(SknkSoap.fault), Action="http://taskservice.example/IApplicationWebservice/EntityDocumentDel90", Name="fault", Namespace="http://taskservice.example/")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(SknkSoap.fault))]
-        System.IAsyncResult BeginEntityDocumentDel(EntityDocumentDelInput entityDocumentDelInput, System.AsyncCallback callback, object asyncState);
-        
-        void EndEntityDocumentDel(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityLogAll", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityLogAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="EntityLogAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginEntityLogAll(EntityLogAllInput entityLogAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<EntityLogAllOutput> EndEntityLogAll(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityNoteAll", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityNoteAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="EntityNoteAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginEntityNoteAll(EntityNoteAllInput entityNoteAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<EntityNoteAllOutput> EndEntityNoteAll(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityNoteDel", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityNoteDelResponse")]
-        [System.ServiceModel.FaultContractAttribute(typeof(SknkSoap.fault), Action="http://taskservice.example/IApplicationWebservice/EntityNoteDel90", Name="fault", Namespace="http://taskservice.example/")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(SknkSoap.fault))]
-        System.IAsyncResult BeginEntityNoteDel(EntityNoteDelInput entityNoteDelInput, System.AsyncCallback callback, object asyncState);
-        
-        void EndEntityNoteDel(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityNoteDetail", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityNoteDetailResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="EntityNoteDetailOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginEntityNoteDetail(EntityNoteDetailInput entityNoteDetailInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<EntityNoteDetailOutput> EndEntityNoteDetail(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityNoteEdit", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityNoteEditResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="EntityNoteEditOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginEntityNoteEdit(EntityNoteEditInput entityNoteEditInput, System.AsyncCallback callback, object asyncState);
-        
-        EntityNoteEditOutput EndEntityNoteEdit(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/EntityNoteNew", ReplyAction="http://taskservice.example/IApplicationWebservice/EntityNoteNewResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="EntityNoteNewOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginEntityNoteNew(EntityNoteNewInput entityNoteNewInput, System.AsyncCallback callback, object asyncState);
-        
-        EntityNoteNewOutput EndEntityNoteNew(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/ProjectAllUser", ReplyAction="http://taskservice.example/IApplicationWebservice/ProjectAllUserResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="ProjectAllUserOutputs")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginProjectAllUser(ProjectAllUserInput projectAllUserInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<ProjectAllUserOutput> EndProjectAllUser(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestAll", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestAll(RequestAllInput requestAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<RequestAllOutput> EndRequestAll(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestAllMyWork", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestAllMyWorkResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestAllMyWorkOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestAllMyWork(RequestAllMyWorkInput requestAllMyWork, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<RequestAllMyWorkOutput> EndRequestAllMyWork(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestStateAll", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestStateAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestStateAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestStateAll(RequestStateAllInput requestStateAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<RequestStateAllOutput> EndRequestStateAll(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/CategoryAllProject", ReplyAction="http://taskservice.example/IApplicationWebservice/CategoryAllProjectResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="CategoryAllProjectOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginCategoryAllProject(CategoryAllProjectInput categoryAllProjectInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<CategoryAllProjectOutput> EndCategoryAllProject(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/ProjectUserAll", ReplyAction="http://taskservice.example/IApplicationWebservice/ProjectUserAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="ProjectUserAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginProjectUserAll(ProjectUserAllInput projectUserAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<ProjectUserAllOutput> EndProjectUserAll(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestDetail", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestDetailResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestDetailOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestDetail(RequestDetailInput requestDetailInput, System.AsyncCallback callback, object asyncState);
-        
-        RequestDetailOutput EndRequestDetail(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestEdit", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestEditResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestEditOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestEdit(RequestEditInput requestEditInput, System.AsyncCallback callback, object asyncState);
-        
-        RequestEditOutput EndRequestEdit(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestNew", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestNewResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestNewOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestNew(RequestNewInput requestNewInput, System.AsyncCallback callback, object asyncState);
-        
-        RequestNewOutput EndRequestNew(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/SeverityAll", ReplyAction="http://taskservice.example/IApplicationWebservice/SeverityAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="SeverityAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginSeverityAll(SeverityAllInput severityAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<SeverityAllOutput> EndSeverityAll(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/SourceAllProject", ReplyAction="http://taskservice.example/IApplicationWebservice/SourceAllProjectResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="SourceAllProjectOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginSourceAllProject(SourceAllProjectInput sourceAllProjectInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<SourceAllProjectOutput> EndSourceAllProject(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/VersionAllProject", ReplyAction="http://taskservice.example/IApplicationWebservice/VersionAllProjectResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="VersionAllProjectOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginVersionAllProject(VersionAllProjectInput versionAllProjectInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<VersionAllProjectOutput> EndVersionAllProject(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/MemberDetailLogin", ReplyAction="http://taskservice.example/IApplicationWebservice/MemberDetailLoginResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="MemberDetailLoginOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginMemberDetailLogin(MemberDetailLoginInput memberDetailLoginInput, System.AsyncCallback callback, object asyncState);
-        
-        MemberDetailLoginOutput EndMemberDetailLogin(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestEditRequestState", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestEditRequestStateResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestEditRequestStateOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestEditRequestState(RequestEditRequestStateInput requestEditRequestStateInput, System.AsyncCallback callback, object asyncState);
-        
-        RequestEditRequestStateOutput EndRequestEditRequestState(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestStateAllRequest", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestStateAllRequestResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestStateAllRequestOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestStateAllRequest(RequestStateAllRequestInput requestStateAllRequestInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<RequestStateAllRequestOutput> EndRequestStateAllRequest(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/RequestStateTreeDetail", ReplyAction="http://taskservice.example/IApplicationWebservice/RequestStateTreeDetailResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="RequestStateTreeDetailOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginRequestStateTreeDetail(RequestStateTreeDetailInput requestStateTreeDetailInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<RequestStateTreeDetailOutput> EndRequestStateTreeDetail(System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://taskservice.example/IApplicationWebservice/WorksheetAll", ReplyAction="http://taskservice.example/IApplicationWebservice/WorksheetAllResponse")]
-        [return: System.ServiceModel.MessageParameterAttribute(Name="WorksheetAllOutput")]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError[]))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IxvatraAppContracts.ActionClick))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Skeleton.Error.SknApplicationError))]
-        System.IAsyncResult BeginWorksheetAll(WorksheetAllInput worksheetAllInput, System.AsyncCallback callback, object asyncState);
-        
-        System.Collections.ObjectModel.ObservableCollection<WorksheetAllOutput> EndWorksheetAll(System.IAsyncResult result);
-    }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface IApplicationWebserviceChannel : IApplicationWebservice, System.ServiceModel.IClientChannel {
