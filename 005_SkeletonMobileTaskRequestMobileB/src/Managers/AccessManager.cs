@@ -1,5 +1,4 @@
 using System;
-using Skeleton.Mobile.Framework.Data.SF.Contracts.Managers;
 using Skeleton.Mobile.Framework.Data.SF.Contracts.WebRepositories;
 using Skeleton.Mobile.Framework.Data.SF.Managers;
 using Skeleton.Mobile.Framework.Data.SF.Wcf.WebRepositories;

@@ -108,8 +108,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
 				if (DataManager.Severities == null || reloadData == true)
 				{
 					// Getting the severities from the server
-					DataManager.Severities = new List<Cache<Severity>>();
 					var severities = await new ProjectWebRepository().DownloadSeverities(UserManager.Instance.CurrentUser.IdLogin);
+					DataManager.Severities = new List<Cache<Severity>>();
 					foreach (var item in severities)
 					{
 						DataManager.Severities.Add(new Cache<Severity>() { Data = item });
@@ -142,8 +142,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
 				if (DataManager.States == null || reloadData == true)
 				{
 					// Getting the states from the server
-					DataManager.States = new List<Cache<State>>();
 					var states = await new ProjectWebRepository().DownloadRequestStates(UserManager.Instance.CurrentUser.IdLogin);
+					DataManager.States = new List<Cache<State>>();
 					foreach (var item in states)
 					{
 						DataManager.States.Add(new Cache<State>() { Data = item });

@@ -67,9 +67,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Models
 
 		public string GetExtensionFromFileNameExtension()
 		{
-			// Returns the part after the first dot, e.g. ".pdf" gives "pdf"; a null value gives
-			// null.
-			return FileNameExtension?.Split('.')[1];			
+			// Returns the part after the last dot, e.g. "my.report.pdf" gives "pdf"; a null value
+			// gives null.
+			return FileNameExtension?.Substring(FileNameExtension.LastIndexOf('.') + 1);			
 		}
 
 		private string BytesToString(long byteCount)

@@ -1,5 +1,3 @@
-using Skeleton.Mobile.Framework.Data.WebRepositories.WebService.Contracts;
-using Skeleton.Mobile.Framework.Device.Services;
 using Skeleton.Mobile.Framework.Error.Log;
 using Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;

@@ -87,7 +87,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 					await ErrorLog.Instance.AddRecord(ErrorTypes.Performance, string.Empty, string.Empty, "RequestEditRequestState - End");
 					// Completing with true is the only success signal; any service failure instead
 					// faults the task with the validation exception.
-					source.SetResult(item: true);
+					source.SetResult(result: true);
 				}
 				else
 				{

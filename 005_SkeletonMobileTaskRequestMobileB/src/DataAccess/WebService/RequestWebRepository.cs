@@ -1,5 +1,3 @@
-using Skeleton.Mobile.TaskRequestMobile.Backend.Contracts.DataAccess;
-using Skeleton.Mobile.TaskRequestMobile.Backend.Contracts.DataAccess.Query;
 using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
@@ -8,7 +6,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Skeleton.Mobile.Framework.Data.UnitOfWork;
 using Skeleton.Mobile.Framework.Data.WebRepositories.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice;
 using Skeleton.Mobile.Framework.Data.WebRepositories;
