@@ -106,6 +106,18 @@ or for the camera, gallery and files with a file's path.";
                 {
                     Realize(page);
                     page.DescendantAdded += (sender, e) => Realize(e.Element);
+                    if (page is FlyoutPage drawer)
+                    {
+                        // As the drawer does: back first closes an open side menu.
+                        ((IFlyoutPageController)drawer).BackButtonPressed += (sender, e) =>
+                        {
+                            if (drawer.IsPresented)
+                            {
+                                drawer.IsPresented = false;
+                                e.Handled = true;
+                            }
+                        };
+                    }
                 }
                 if (page is FlyoutPage flyout)
                 {

@@ -71,7 +71,7 @@ namespace PhoneStandIn
         }
 
         /// <summary>The current screen as text, with the question the phone waits to have answered.</summary>
-        public string Screen => Invoke(() => (screen?.Render() ?? "") + QuestionText(), true);
+        public string Screen => Invoke(() => (screen?.Render() ?? "") + QuestionText(), true) ?? "(the app does not respond)\n";
 
         internal int Animations;
 
@@ -216,7 +216,8 @@ namespace PhoneStandIn
                     done.SetException(e);
                 }
             }, quiet));
-            return done.Task.GetAwaiter().GetResult();
+            // The phone's own looks at the screen give up on an app that does not respond.
+            return quiet && !done.Task.Wait(30000) ? default : done.Task.GetAwaiter().GetResult();
         }
 
         /// <summary>Asks the user; the next line typed goes to answer (false: ask again), "back" to cancel.</summary>
