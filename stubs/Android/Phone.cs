@@ -104,6 +104,7 @@ namespace PhoneStandIn
                 last = now;
             }
             phone.Quit();
+            phone.WaitIdle(5000);
             return 0;
         }
 
