@@ -14,7 +14,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Tools
     /// </summary>
     public class ManagerAssistant : AbsReportManagerAssistant<ErrorReportPage>
     {
-        public ManagerAssistant(IBackgroundPage page, IManager manager, string loadingText, bool startPageBackgroundWorking = true, bool finishAfterError = false, bool showDialogAfterError = true, bool showDialogAfterNetworkError = true)
+        public ManagerAssistant(IBackgroundPage page, IManager manager, string loadingText = "", bool startPageBackgroundWorking = true, bool finishAfterError = false, bool showDialogAfterError = true, bool showDialogAfterNetworkError = true)
             : base(page, manager, loadingText, startPageBackgroundWorking, finishAfterError, showDialogAfterError, showDialogAfterNetworkError)
         {
         }

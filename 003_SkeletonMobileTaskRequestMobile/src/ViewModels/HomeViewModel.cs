@@ -11,7 +11,6 @@ using Skeleton.Mobile.TaskRequestMobile.Views;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Views.Abstract;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
-using Skeleton.Mobile.TaskRequestMobile.Tools.DialogInput;
 using Skeleton.Mobile.Framework.Device.Tools;
 
 namespace Skeleton.Mobile.TaskRequestMobile.ViewModels

@@ -122,5 +122,10 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 
         }
 
+        /// <summary>
+        /// The header with the user's name shows while a user is signed in.
+        /// </summary>
+        public bool IsProfileInfoVisible => Backend.Managers.UserManager.Instance.CurrentUser != null;
+
     }
 }

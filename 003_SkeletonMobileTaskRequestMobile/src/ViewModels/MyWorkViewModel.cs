@@ -4,13 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
-using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Criteria;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.TaskRequestMobile.Views;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
-using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Criteria;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.TaskRequestMobile.Views;
@@ -18,6 +16,7 @@ using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.Framework.Controls.Forms.Pages;
 using Skeleton.Mobile.Framework.Data.Models;
 using Xamarin.Forms;
+using Color = Xamarin.Forms.Color;
 
 namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 {

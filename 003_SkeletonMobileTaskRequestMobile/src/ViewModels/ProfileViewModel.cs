@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Skeleton.Mobile.Framework.Data.SF.Managers;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
-using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Criteria;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.TaskRequestMobile.Views;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
-using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Criteria;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.TaskRequestMobile.Views;
@@ -54,7 +53,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         /// <summary>
         /// Title
         /// </summary>
-        private string Title => "RequestDetailAttachments_Add".LocalizeResx();
+        public string Title => "RequestDetailAttachments_Add".LocalizeResx();
 
 
         /// <summary>

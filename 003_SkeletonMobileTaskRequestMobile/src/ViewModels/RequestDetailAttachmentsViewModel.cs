@@ -14,7 +14,6 @@ using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.TaskRequestMobile.Tools.Notification;
 using Skeleton.Mobile.TaskRequestMobile.Views;
 using Skeleton.Mobile.TaskRequestMobile.Views.Abstract;
-using Skeleton.Mobile.TaskRequestMobile.Views.Behaviour;
 using Xamarin.Forms;
 
 namespace Skeleton.Mobile.TaskRequestMobile.ViewModels

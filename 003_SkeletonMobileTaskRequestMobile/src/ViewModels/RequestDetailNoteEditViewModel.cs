@@ -77,6 +77,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         }
 
         public int RequestId { get => RequestDetailPage.RequestId; }
+
+        public bool IsDeveloper { get => UserManager.Instance.CurrentUser.IsDeveloper == true; }
       
         public string Title { get => "RequestDetailNotes_Edit".LocalizeResx();}
 

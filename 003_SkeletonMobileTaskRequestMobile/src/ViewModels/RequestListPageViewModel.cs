@@ -13,6 +13,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
+using Color = Xamarin.Forms.Color;
 using Xamarin.Forms.Internals;
 using static Skeleton.Mobile.Framework.Controls.Forms.Pages.SkeletonMasterDetailPage;
 
@@ -61,7 +62,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             if (myWork)
             {
                 var requestManager = new RequestManager();
-                using (var assistant = new ManagerAssistant(this, requestManager, "RequestDetail_Loading".LocalizeResx(), showLoadingScreen: true, showErrorAlert: false, showTaskDoneNotification: true, allowOffline: true))
+                using (var assistant = new ManagerAssistant(this, requestManager, "RequestDetail_Loading".LocalizeResx(), startPageBackgroundWorking: true, showDialogAfterError: false))
                 {
                     this.FoundRequests = (await requestManager.GetMyRequestList(SearchParameters)).ToList();
                     MakeItemViewModels();
@@ -70,7 +71,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             else
             {
                 var requestManager = new RequestManager();
-                using (var assistant = new ManagerAssistant(this, requestManager, "RequestDetail_Loading".LocalizeResx(), showLoadingScreen: true, showErrorAlert: false, showTaskDoneNotification: true, allowOffline: true))
+                using (var assistant = new ManagerAssistant(this, requestManager, "RequestDetail_Loading".LocalizeResx(), startPageBackgroundWorking: true, showDialogAfterError: false))
                 {
                     var searchedRequests = await requestManager.GetRequestList(SearchParameters);
                     this.FoundRequests = searchedRequests.ToList();
@@ -242,7 +243,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             if (myWork)
             {
                 var requestManager = new RequestManager();
-                using (var assistant = new ManagerAssistant(this, requestManager, showLoadingScreen: false, showErrorAlert: false, showTaskDoneNotification: true, allowOffline: true))
+                using (var assistant = new ManagerAssistant(this, requestManager, startPageBackgroundWorking: false, showDialogAfterError: false))
                 {
                     this.FoundRequests = (await requestManager.GetMyRequestList(SearchParameters)).ToList();
                     MakeItemViewModels();
@@ -251,7 +252,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             else
             {
                 var requestManager = new RequestManager();
-                using (var assistant = new ManagerAssistant(this, requestManager, showLoadingScreen: false, showErrorAlert: false, showTaskDoneNotification: true, allowOffline: true))
+                using (var assistant = new ManagerAssistant(this, requestManager, startPageBackgroundWorking: false, showDialogAfterError: false))
                 {
                     var searchedRequests = await requestManager.GetRequestList(SearchParameters);
                     this.FoundRequests = searchedRequests.ToList();

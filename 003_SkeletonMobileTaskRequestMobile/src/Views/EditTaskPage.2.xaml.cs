@@ -4,12 +4,16 @@ using Skeleton.Mobile.TaskRequestMobile.Views.Abstract;
 using Skeleton.Mobile.TaskRequestMobile.Views.CustomViews;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using CheckBox = Xamarin.Forms.CheckBox;
 
 namespace Skeleton.Mobile.TaskRequestMobile.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class EditTaskPage : TaskRequestPage
     {
+        private Grid Grid;
+        private SkeletonPicker ProjectPicker;
+        private NullableDatePicker TermPicker;
+
         /// <summary>
         /// Rows are set by index, so the order in which views are added does not matter, but every
         /// row index used needs an entry in rowHeights.
@@ -90,7 +94,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
             // Real hours
             AddToGrid(grid, CreateCaption("AddTask_RealHours", true), 12, 0);
             var realHoursEntry = new Entry { Keyboard = Keyboard.Numeric };
-            realHoursEntry.SetBinding(Entry.TextProperty, "RealHours");
+            realHoursEntry.SetBinding(Entry.TextProperty, "Hours");
             AddToGrid(grid, realHoursEntry, 12, 1);
 
             // Invoiced (super users only)

@@ -4,8 +4,6 @@ using Skeleton.Mobile.Framework.Controls.Forms.Inputs;
 using Skeleton.Mobile.Framework.Controls.Forms.Pages;
 using Skeleton.Mobile.Framework.Error.Log;
 using Skeleton.Mobile.Framework.Tools.Helpers;
-using Skeleton.Mobile.TaskRequestMobile.Factory;
-using Skeleton.Mobile.TaskRequestMobile.Resx;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -21,7 +19,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
         public LoginPage() : base(false)
         {
             InitializeComponent();
-            this.BindingContext = new LoginViewModel();
+            this.BindingContext = new LoginViewModel(null);
         }
 
         public LoginPage(string data) : base(false)

@@ -12,7 +12,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
     {
         private RequestDetailNotesViewModel viewModel;
 
-        public RequestDetailNotesPage(List<Note> notes, bool showNotes) : base(unembedded: false)
+        public RequestDetailNotesPage(List<Note> notes, bool showNotes) : base(useSafeArea: false)
         {
             InitializeComponent();
 

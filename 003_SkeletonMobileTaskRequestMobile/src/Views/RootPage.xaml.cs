@@ -9,13 +9,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
+using Color = Xamarin.Forms.Color;
 using Xamarin.Forms.Xaml;
 using static Skeleton.Mobile.TaskRequestMobile.Tools.StringExtensions;
 
 namespace Skeleton.Mobile.TaskRequestMobile.Views
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\RootPage.xaml")]
     public partial class RootPage : SkeletonMasterDetailPage
     {
         public RootPage()

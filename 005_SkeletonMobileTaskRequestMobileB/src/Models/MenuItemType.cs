@@ -6,11 +6,15 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Models
     public enum MenuItemType
     {
         Profile,
-        Homepage,
-        AddTask,
-        MyWork,
-        RequestList,
-        AboutApp,
+        Home,
         Logout,
+        AddTask,
+        MyWorklist,
+        List,
+        About,
+        /// <summary>
+        /// The all-requests item (List): the one that a missing TR_Request_ALL right removes.
+        /// </summary>
+        TR_Request_ALL = List,
     }
 }

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Skeleton.Mobile.TaskRequestMobile.Root;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels;
 using Xamarin.Forms.Xaml;
