@@ -6,15 +6,16 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Models
     public enum MenuItemType
     {
         Profile,
-        Home,
+        Homepage,
         Logout,
         AddTask,
-        MyWorklist,
-        List,
-        About,
-        /// <summary>
-        /// The all-requests item (List): the one that a missing TR_Request_ALL right removes.
-        /// </summary>
-        TR_Request_ALL = List,
+        MyWork,
+        RequestList,
+        AboutApp,
+        Home = Homepage,
+        MyWorklist = MyWork,
+        List = RequestList,
+        About = AboutApp,
+        TR_Request_ALL = RequestList,
     }
 }
