@@ -1,7 +1,6 @@
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.DependencyServices;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
-using Skeleton.Mobile.Framework.Controls.Interface;
 using Skeleton.Mobile.Framework.Controls.Forms.Tools;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.Framework.Data.SF.Managers;

@@ -1,5 +1,3 @@
-using Skeleton.Mobile.Framework.Controls.Forms.Constraint;
-using Skeleton.Mobile.Framework.Controls.Forms.Controls.DataForm.Input;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;

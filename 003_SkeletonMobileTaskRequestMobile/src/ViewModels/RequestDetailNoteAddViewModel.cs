@@ -1,6 +1,4 @@
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
-using Skeleton.Mobile.Framework.Controls.Forms.Constraint;
-using Skeleton.Mobile.Framework.Controls.Forms.Constraint.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;

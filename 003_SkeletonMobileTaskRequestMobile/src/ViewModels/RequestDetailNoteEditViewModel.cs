@@ -1,4 +1,3 @@
-using Skeleton.Mobile.Framework.Controls.Forms.Constraint;
 using Skeleton.Mobile.Framework.Controls.Forms.Pages;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;

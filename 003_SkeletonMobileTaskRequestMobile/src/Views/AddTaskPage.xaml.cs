@@ -1,5 +1,4 @@
 using Skeleton.Mobile.Framework.Controls.Forms.Inputs;
-using Skeleton.Mobile.Framework.Error.Forms.MVVM;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels;
 using Skeleton.Mobile.TaskRequestMobile.Views.Abstract;
 using System;

@@ -1,9 +1,7 @@
-using Skeleton.Mobile.Framework.Controls.Forms.Animation.SystemAnimations;
 using Skeleton.Mobile.Framework.Controls.Forms.Extensions;
 using Skeleton.Mobile.Framework.Controls.Forms.Inputs;
 using Skeleton.Mobile.Framework.Controls.Forms.Pages;
 using Skeleton.Mobile.Framework.Error.Log;
-using Skeleton.Mobile.Framework.Tools.Helpers;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels;
 using System.Threading.Tasks;
 using Xamarin.Forms;

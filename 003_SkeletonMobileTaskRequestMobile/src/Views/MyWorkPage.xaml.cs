@@ -1,4 +1,3 @@
-using Skeleton.Mobile.Framework.Controls.Views;
 using Skeleton.Mobile.Framework.Data.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels;

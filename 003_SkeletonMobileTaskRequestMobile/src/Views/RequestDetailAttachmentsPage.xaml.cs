@@ -1,4 +1,3 @@
-using Skeleton.Mobile.Framework.Data.SF.Contracts.Tools;
 using Skeleton.Mobile.Framework.Device;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;

@@ -9,7 +9,6 @@ using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.Framework.Data.Models;
-using Skeleton.Mobile.Framework.Data.Service;
 using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Version = Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching.Version;
 
