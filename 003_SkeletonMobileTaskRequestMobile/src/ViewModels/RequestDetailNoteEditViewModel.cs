@@ -1,4 +1,3 @@
-using Skeleton.Mobile.Framework.Controls.Forms.Constraint;
 using Skeleton.Mobile.Framework.Controls.Forms.Pages;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
@@ -77,6 +76,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         }
 
         public int RequestId { get => RequestDetailPage.RequestId; }
+
+        public bool IsDeveloper { get => UserManager.Instance.CurrentUser.IsDeveloper == true; }
       
         public string Title { get => "RequestDetailNotes_Edit".LocalizeResx();}
 
