@@ -47,6 +47,14 @@ or for the camera, gallery and files with a file's path.";
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (page, a) => Prompt(a));
         }
 
+        /// <summary>The screen no longer shows this app (the phone launched it anew).</summary>
+        public void Detach()
+        {
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            MessagingCenter.Unsubscribe<Page, PromptArguments>(this, Page.PromptSignalName);
+        }
+
         /// <summary>True while the visible page says it is working (busy, a running indicator, a refreshing list).</summary>
         public bool Busy
         {

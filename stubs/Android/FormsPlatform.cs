@@ -26,10 +26,21 @@ namespace Xamarin.Forms
             if (!IsInitialized)
             {
                 Device.PlatformServices = new PlatformServices();
+                Device.Info = new PhoneInfo();
                 Device.SetIdiom(TargetIdiom.Phone);
                 DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
                 IsInitialized = true;
             }
+        }
+
+        /// <summary>A 1080 x 2160 pixel screen at 2.7 pixels a dp: 400 x 800 dp, portrait.</summary>
+        private sealed class PhoneInfo : DeviceInfo
+        {
+            public override Size PixelScreenSize => new Size(1080, 2160);
+
+            public override Size ScaledScreenSize => new Size(400, 800);
+
+            public override double ScalingFactor => 2.7;
         }
 
         private sealed class SystemResourcesProvider : ISystemResourcesProvider

@@ -120,6 +120,7 @@ namespace PhoneStandIn
                 {
                     intent.PutExtra("data", data);
                 }
+                Closed = false;
                 activity = (Activity)Activator.CreateInstance(type);
                 activity.Intent = intent;
                 activity.Create(null);
@@ -241,6 +242,7 @@ namespace PhoneStandIn
 
         internal void Show(Xamarin.Forms.Application app)
         {
+            screen?.Detach();
             screen = new ConsoleScreen(this, app);
         }
 
