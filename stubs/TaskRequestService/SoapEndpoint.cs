@@ -63,7 +63,15 @@ namespace TaskRequestService
                     return;
                 }
 
-                Answer(context);
+                try
+                {
+                    Answer(context);
+                }
+                catch (Exception ex)
+                {
+                    // The caller went away before its reply was written.
+                    log.WriteLine("  not answered: " + ex.Message);
+                }
             }
         }
 

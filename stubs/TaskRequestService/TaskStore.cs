@@ -183,8 +183,10 @@ namespace TaskRequestService
                     ?? throw ServiceFault.Validation($"Ze stavu {request.RequestState} tuto změnu stavu nelze provést.");
                 request.ID_RequestState = transition.ID_RequestStateTo;
                 request.RequestState = transition.RequestStateTo;
+                // Reported hours count in the worked hours (Hours) and in their sum from state changes (RealHours).
                 if (input.Hours != null)
                 {
+                    request.Hours = (request.Hours ?? 0) + input.Hours;
                     request.RealHours = (request.RealHours ?? 0) + input.Hours;
                 }
 
