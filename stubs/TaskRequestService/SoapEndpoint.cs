@@ -88,7 +88,7 @@ namespace TaskRequestService
                 var operation = call.Name.LocalName;
                 contractNamespace = call.Name.NamespaceName;
                 log.WriteLine(DateTime.Now.ToString("HH:mm:ss ") + operation);
-                var (inputType, run) = store.Find(contractNamespace, operation);
+                var (inputType, run) = store.Operation(contractNamespace, operation);
                 var inputElement = call.Elements().First();
                 var input = new DataContractSerializer(inputType, inputElement.Name.LocalName, inputElement.Name.NamespaceName).ReadObject(inputElement.CreateReader());
                 var result = run(input);

@@ -63,7 +63,7 @@ namespace TaskRequestService
         /// <summary>
         /// The input type and the work of an operation; an unknown one is refused.
         /// </summary>
-        public (Type Input, Func<object, object> Run) Find(string contractNamespace, string operation)
+        public (Type Input, Func<object, object> Run) Operation(string contractNamespace, string operation)
         {
             return operations.TryGetValue(contractNamespace + "/" + operation, out var found)
                 ? found
@@ -111,7 +111,7 @@ namespace TaskRequestService
         {
             On<MemberDetailLoginInput>(AppNamespace, "MemberDetailLogin", input =>
             {
-                var session = logins.TryGetValue(input.ID_Login, out var found) ? found : throw ServiceFault.LoggedOut();
+                var session = SessionOf(input.ID_Login);
                 var developer = session.User.IsDeveloper;
                 return new MemberDetailLoginOutput
                 {
@@ -253,7 +253,12 @@ namespace TaskRequestService
         /// </summary>
         private User Login(Guid idLogin)
         {
-            return logins.TryGetValue(idLogin, out var session) ? session.User : throw ServiceFault.LoggedOut();
+            return SessionOf(idLogin).User;
+        }
+
+        private Session SessionOf(Guid idLogin)
+        {
+            return logins.TryGetValue(idLogin, out var session) ? session : throw ServiceFault.LoggedOut();
         }
 
         private User Allowed(Guid idLogin, string action)
