@@ -63,7 +63,15 @@ namespace TaskRequestService
                     return;
                 }
 
-                Answer(context);
+                try
+                {
+                    Answer(context);
+                }
+                catch (Exception ex)
+                {
+                    // The caller went away before its reply was written.
+                    log.WriteLine("  not answered: " + ex.Message);
+                }
             }
         }
 
@@ -80,7 +88,7 @@ namespace TaskRequestService
                 var operation = call.Name.LocalName;
                 contractNamespace = call.Name.NamespaceName;
                 log.WriteLine(DateTime.Now.ToString("HH:mm:ss ") + operation);
-                var (inputType, run) = store.Find(contractNamespace, operation);
+                var (inputType, run) = store.Operation(contractNamespace, operation);
                 var inputElement = call.Elements().First();
                 var input = new DataContractSerializer(inputType, inputElement.Name.LocalName, inputElement.Name.NamespaceName).ReadObject(inputElement.CreateReader());
                 var result = run(input);
