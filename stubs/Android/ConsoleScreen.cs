@@ -465,10 +465,10 @@ or for the camera, gallery and files with a file's path.";
                 case Button button:
                     return One("[" + Number(button) + "] < " + button.Text + " >" + Disabled(button));
                 case Entry entry:
-                    return One("[" + Number(entry) + "] " + entry.Placeholder + ": \"" + (entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text) + "\"" + Disabled(entry));
+                    return One("[" + Number(entry) + "] " + Hint(entry.Placeholder) + "\"" + (entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text) + "\"" + Disabled(entry));
                 case InputView input:
                     string placeholder = (input as Editor)?.Placeholder ?? (input as SearchBar)?.Placeholder;
-                    return One("[" + Number(input) + "] " + placeholder + ": \"" + input.Text?.Replace("\n", "\\n") + "\"" + Disabled(input));
+                    return One("[" + Number(input) + "] " + Hint(placeholder) + "\"" + input.Text?.Replace("\n", "\\n") + "\"" + Disabled(input));
                 case Picker picker:
                     return One("[" + Number(picker) + "] " + picker.Title + ": [" + (picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "") + " v]" + Disabled(picker));
                 case DatePicker datePicker:
@@ -612,6 +612,8 @@ or for the camera, gallery and files with a file's path.";
         {
             return string.Concat(text.Select(c => c >= '\uE000' && c <= '\uF8FF' ? "(icon " + ((int)c).ToString("x4") + ")" : c.ToString()));
         }
+
+        private static string Hint(string placeholder) => string.IsNullOrEmpty(placeholder) ? "" : placeholder + ": ";
 
         private static string Disabled(VisualElement element) => element.IsEnabled ? "" : " (disabled)";
 
