@@ -1,13 +1,3 @@
-using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using PhoneStandIn;
-using Skeleton.Mobile.Framework.Data.Configuration;
-using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
-using Skeleton.Mobile.TaskRequestMobile.Droid;
-using TaskRequestService;
 using Xunit;
 
 // The phone, Device.Instance and the app's managers are one per process: the tests run one at a time.
@@ -16,33 +6,10 @@ using Xunit;
 namespace Droid.Tests
 {
     /// <summary>
-    /// The app started by the stand-in phone's launcher through 004's MainActivity, against the
-    /// replacement task service, each time on a phone with empty storage.
+    /// The three ways the app starts.
     /// </summary>
-    public class StartTests : IDisposable
+    public class StartTests : AppTest
     {
-        private readonly SoapEndpoint service;
-
-        public StartTests()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            Environment.SetEnvironmentVariable(WebServiceConfiguration.ServiceUrlVariable, $"http://127.0.0.1:{port}/ApplicationWebservice.svc");
-            Phone.Home = Path.Combine(Path.GetTempPath(), "Droid.Tests", Guid.NewGuid().ToString());
-            service = new SoapEndpoint(port, Path.Combine(Phone.Home, "reports"), null);
-        }
-
-        public void Dispose()
-        {
-            if (UserManager.Instance.IsUserLogin)
-            {
-                UserManager.Instance.Logout(CancellationToken.None).Wait();
-            }
-            service.Dispose();
-        }
-
         [Fact]
         public void TheAppStartsOnTheLoginPage()
         {
@@ -75,20 +42,6 @@ namespace Droid.Tests
 
             Assert.Contains("=== taskid#101 ===", screen);
             Assert.Contains("Aplikace padá po přihlášení", screen);
-        }
-
-        private static string Start(string data)
-        {
-            Phone.Current.Launch(typeof(MainActivity).Assembly, data);
-            Phone.Current.WaitIdle();
-            return Phone.Current.Screen;
-        }
-
-        private static string SignIn(string user, string password)
-        {
-            Phone.Current.Do("type 1 " + user);
-            Phone.Current.Do("type 2 " + password);
-            return Phone.Current.Do("tap 3");
         }
     }
 }
