@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using DiagnosticListener = System.Diagnostics.DiagnosticListener;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -32,6 +33,7 @@ namespace PhoneStandIn
         private readonly List<string> media = new List<string>();
         private volatile bool working;
         private int operations;
+        private int requests;
         private long lastWork;
         private bool console;
         private Activity activity;
@@ -40,6 +42,7 @@ namespace PhoneStandIn
         {
             thread = new Thread(Loop) { IsBackground = true, Name = "phone UI" };
             thread.Start();
+            DiagnosticListener.AllListeners.Subscribe(new RequestCounter(this));
         }
 
         public static Phone Current => current.Value;
@@ -140,7 +143,9 @@ namespace PhoneStandIn
         }
 
         /// <summary>Waits until the UI thread has nothing to do, no animation runs, no async handler the UI started
-        /// is still running and nothing on the screen says it is working; or until the phone asks a question.</summary>
+        /// is still running (or the running ones wait for the user: no web request out and the UI quiet for half a
+        /// second, as while a page that reports back to its opener is shown) and nothing on the screen says it is
+        /// working; or until the phone asks a question.</summary>
         public bool WaitIdle(int timeoutMilliseconds = 30000)
         {
             var deadline = System.Environment.TickCount64 + timeoutMilliseconds;
@@ -158,7 +163,8 @@ namespace PhoneStandIn
                         return true;
                     }
                 }
-                if (Volatile.Read(ref operations) == 0 && !Invoke(() => screen?.Busy ?? false, true))
+                bool waiting = Volatile.Read(ref requests) == 0 && System.Environment.TickCount64 - Interlocked.Read(ref lastWork) >= 500;
+                if ((Volatile.Read(ref operations) == 0 || waiting) && !Invoke(() => screen?.Busy ?? false, true))
                 {
                     return true;
                 }
@@ -515,6 +521,45 @@ namespace PhoneStandIn
             }
 
             public void Dispose()
+            {
+            }
+        }
+
+        /// <summary>Counts the app's web requests in flight (the HTTP client's diagnostic events).</summary>
+        private sealed class RequestCounter : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            private readonly Phone phone;
+
+            public RequestCounter(Phone phone)
+            {
+                this.phone = phone;
+            }
+
+            public void OnNext(DiagnosticListener listener)
+            {
+                if (listener.Name == "HttpHandlerDiagnosticListener")
+                {
+                    listener.Subscribe(this, name => name.StartsWith("System.Net.Http.HttpRequestOut"));
+                }
+            }
+
+            public void OnNext(KeyValuePair<string, object> e)
+            {
+                if (e.Key.EndsWith(".Start"))
+                {
+                    Interlocked.Increment(ref phone.requests);
+                }
+                else if (e.Key.EndsWith(".Stop"))
+                {
+                    Interlocked.Decrement(ref phone.requests);
+                }
+            }
+
+            public void OnCompleted()
+            {
+            }
+
+            public void OnError(Exception error)
             {
             }
         }
