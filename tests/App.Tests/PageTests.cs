@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using PhoneStandIn;
+using Skeleton.Mobile.TaskRequestMobile.Backend.Configuration;
+using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
+using Skeleton.Mobile.TaskRequestMobile.ViewModels;
+using Skeleton.Mobile.TaskRequestMobile.Views;
+using Skeleton.Mobile.TaskRequestMobile.Views.Components;
+using Xamarin.Forms;
+using Xunit;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// Every page of the app, made as the app makes it, laid out at a phone's size and shown
+    /// (loading its data from the service): its view model is bound, every resource it names
+    /// resolves (each row of its lists drawn from its template), every binding finds its property,
+    /// and no error is shown.
+    /// </summary>
+    public class PageTests
+    {
+        private static RequestDetailViewModel detail;
+
+        /// <summary>
+        /// The first task the service seeds, with notes, an image and history.
+        /// </summary>
+        private const int FirstTask = 101;
+
+        /// <summary>
+        /// The first task as its detail page loads it.
+        /// </summary>
+        private static RequestDetailViewModel Detail => detail ??= TestApp.OnPhone(async () =>
+        {
+            var viewModel = new RequestDetailViewModel(FirstTask);
+            await viewModel.LoadData();
+            return viewModel;
+        }).GetAwaiter().GetResult();
+
+        private static readonly Dictionary<string, Func<Page>> pages = new Dictionary<string, Func<Page>>
+        {
+            ["Login"] = () => new LoginPage(),
+            ["Root"] = () => new RootPage(),
+            ["Menu"] = () => new MenuPage(),
+            ["Home"] = () => new HomePage(),
+            ["Profile"] = () => new ProfilePage(),
+            ["AddTask"] = () => new AddTaskPage(),
+            ["MyRequestList"] = () => new MyRequestListPage(),
+            ["RequestList"] = () => new RequestListPage(),
+            ["MyWork"] = () => new MyWorkPage(DataManager.LoadLastSearch(true)),
+            ["RequestSearch"] = () => new RequestSearchContainer(DataManager.LoadLastSearch(false)),
+            ["MultiSelect"] = () => new MultiSelectPage(Detail.RequestStates.Select(s => s.DisplayName).ToList(), Detail.RequestStates.Select(s => false).ToList(), selected => { }),
+            ["RequestDetail"] = () => new RequestDetailPage(FirstTask),
+            ["ChangeRequestState"] = () => new ChangeRequestStatePage(Detail.Request.ID, Detail.RequestStates[0].ID, Detail.Request.Name),
+            ["EditTask"] = () => new EditTaskPage(Detail.Request),
+            ["NoteAdd"] = () => new RequestDetailNotePage { BindingContext = new RequestDetailNoteAddViewModel() },
+            ["NoteEdit"] = () => new RequestDetailNotePage { BindingContext = new RequestDetailNoteEditViewModel(Detail.Notes[0]) },
+            ["AttachmentAdd"] = () => new RequestDetailAttachmentPage { BindingContext = new RequestDetailAttachmentAddViewModel() },
+            ["ImageGallery"] = () => new RequestDetailAttachmentsImageGalleryPage(Detail.Attachments),
+            ["ImageAttachment"] = () => new ImageAttachmentPage(Detail.Attachments[0]),
+            ["AboutApp"] = () => new AboutAppPage(),
+            ["ErrorReport"] = () => new ErrorReportPage(),
+            ["Maintenance"] = () => new MaintenancePage(new TaskRequestConfigurationFactory()),
+        };
+
+        public static IEnumerable<object[]> PageNames => pages.Keys.Select(name => new object[] { name });
+
+        [Theory]
+        [MemberData(nameof(PageNames))]
+        public async Task PageOpensWithItsViewModelAndResources(string name)
+        {
+            Assert.NotEmpty(Detail.Notes);
+            Assert.NotEmpty(Detail.Attachments);
+            TestApp.Alerts.Clear();
+            TestApp.BindingErrors.Clear();
+            int printed = Phone.Current.Printed.Count;
+
+            var page = TestApp.OnPhone(pages[name]);
+            await TestApp.OnPhone(async () =>
+            {
+                Show(page);
+                return true;
+            });
+            var shown = TestApp.OnPhone(() =>
+            {
+                // A tabbed page has its tabs once its data has loaded.
+                foreach (var tab in (page as TabbedPage)?.Children ?? Enumerable.Empty<Page>())
+                {
+                    Show(tab);
+                }
+
+                return Pages(page).ToList();
+            });
+            Phone.Current.WaitIdle();
+
+            Assert.All(shown.OfType<ContentPage>(), p => Assert.NotNull(p.BindingContext));
+            TestApp.OnPhone(() =>
+            {
+                shown.ForEach(DrawRows);
+                return true;
+            });
+            var problems = Phone.Current.Printed.Skip(printed).Where(line => line.StartsWith("[crash]")).Concat(TestApp.Alerts).Concat(TestApp.BindingErrors);
+            Assert.True(!problems.Any(), string.Join("\n", problems));
+        }
+
+        private static void Show(Page page)
+        {
+            ((IVisualElementController)page).IsPlatformEnabled = true;
+            page.Layout(new Rectangle(0, 0, 400, 800));
+            page.SendAppearing();
+        }
+
+        private static IEnumerable<Page> Pages(Page page)
+        {
+            var children = page is MasterDetailPage root ? new[] { root.Master, root.Detail }
+                : page is NavigationPage navigation ? navigation.Navigation.NavigationStack
+                : (IEnumerable<Page>)(page as MultiPage<Page>)?.Children ?? Array.Empty<Page>();
+            return children.SelectMany(Pages).Prepend(page);
+        }
+
+        /// <summary>
+        /// Draws each row of every list on the page from its template (or selector), bound to its
+        /// item, as the phone does when it shows the list.
+        /// </summary>
+        private static void DrawRows(Element element)
+        {
+            if (element is ListView list)
+            {
+                var items = list.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+                foreach (var item in items.Count > 0 ? items : new List<object> { null })
+                {
+                    var template = list.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : list.ItemTemplate;
+                    var cell = (Cell)template.CreateContent();
+                    cell.BindingContext = item;
+                }
+            }
+
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                DrawRows(child);
+            }
+        }
+    }
+}
