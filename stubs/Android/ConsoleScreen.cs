@@ -47,6 +47,14 @@ or for the camera, gallery and files with a file's path.";
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (page, a) => Prompt(a));
         }
 
+        /// <summary>The screen no longer shows this app (the phone launched it anew).</summary>
+        public void Detach()
+        {
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            MessagingCenter.Unsubscribe<Page, PromptArguments>(this, Page.PromptSignalName);
+        }
+
         /// <summary>True while the visible page says it is working (busy, a running indicator, a refreshing list).</summary>
         public bool Busy
         {
@@ -106,6 +114,18 @@ or for the camera, gallery and files with a file's path.";
                 {
                     Realize(page);
                     page.DescendantAdded += (sender, e) => Realize(e.Element);
+                    if (page is FlyoutPage drawer)
+                    {
+                        // As the drawer does: back first closes an open side menu.
+                        ((IFlyoutPageController)drawer).BackButtonPressed += (sender, e) =>
+                        {
+                            if (drawer.IsPresented)
+                            {
+                                drawer.IsPresented = false;
+                                e.Handled = true;
+                            }
+                        };
+                    }
                 }
                 if (page is FlyoutPage flyout)
                 {
@@ -445,10 +465,10 @@ or for the camera, gallery and files with a file's path.";
                 case Button button:
                     return One("[" + Number(button) + "] < " + button.Text + " >" + Disabled(button));
                 case Entry entry:
-                    return One("[" + Number(entry) + "] " + entry.Placeholder + ": \"" + (entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text) + "\"" + Disabled(entry));
+                    return One("[" + Number(entry) + "] " + Hint(entry.Placeholder) + "\"" + (entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text) + "\"" + Disabled(entry));
                 case InputView input:
                     string placeholder = (input as Editor)?.Placeholder ?? (input as SearchBar)?.Placeholder;
-                    return One("[" + Number(input) + "] " + placeholder + ": \"" + input.Text?.Replace("\n", "\\n") + "\"" + Disabled(input));
+                    return One("[" + Number(input) + "] " + Hint(placeholder) + "\"" + input.Text?.Replace("\n", "\\n") + "\"" + Disabled(input));
                 case Picker picker:
                     return One("[" + Number(picker) + "] " + picker.Title + ": [" + (picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "") + " v]" + Disabled(picker));
                 case DatePicker datePicker:
@@ -592,6 +612,8 @@ or for the camera, gallery and files with a file's path.";
         {
             return string.Concat(text.Select(c => c >= '\uE000' && c <= '\uF8FF' ? "(icon " + ((int)c).ToString("x4") + ")" : c.ToString()));
         }
+
+        private static string Hint(string placeholder) => string.IsNullOrEmpty(placeholder) ? "" : placeholder + ": ";
 
         private static string Disabled(VisualElement element) => element.IsEnabled ? "" : " (disabled)";
 

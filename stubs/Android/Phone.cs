@@ -71,7 +71,7 @@ namespace PhoneStandIn
         }
 
         /// <summary>The current screen as text, with the question the phone waits to have answered.</summary>
-        public string Screen => Invoke(() => (screen?.Render() ?? "") + QuestionText(), true);
+        public string Screen => Invoke(() => (screen?.Render() ?? "") + QuestionText(), true) ?? "(the app does not respond)\n";
 
         internal int Animations;
 
@@ -104,6 +104,7 @@ namespace PhoneStandIn
                 last = now;
             }
             phone.Quit();
+            phone.WaitIdle(5000);
             return 0;
         }
 
@@ -119,6 +120,7 @@ namespace PhoneStandIn
                 {
                     intent.PutExtra("data", data);
                 }
+                Closed = false;
                 activity = (Activity)Activator.CreateInstance(type);
                 activity.Intent = intent;
                 activity.Create(null);
@@ -216,7 +218,8 @@ namespace PhoneStandIn
                     done.SetException(e);
                 }
             }, quiet));
-            return done.Task.GetAwaiter().GetResult();
+            // The phone's own looks at the screen give up on an app that does not respond.
+            return quiet && !done.Task.Wait(30000) ? default : done.Task.GetAwaiter().GetResult();
         }
 
         /// <summary>Asks the user; the next line typed goes to answer (false: ask again), "back" to cancel.</summary>
@@ -239,6 +242,7 @@ namespace PhoneStandIn
 
         internal void Show(Xamarin.Forms.Application app)
         {
+            screen?.Detach();
             screen = new ConsoleScreen(this, app);
         }
 
