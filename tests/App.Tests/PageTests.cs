@@ -68,7 +68,7 @@ namespace App.Tests
 
         [Theory]
         [MemberData(nameof(PageNames))]
-        public async Task PageOpensWithItsViewModelAndResources(string name)
+        public void PageOpensWithItsViewModelAndResources(string name)
         {
             Assert.NotEmpty(Detail.Notes);
             Assert.NotEmpty(Detail.Attachments);
@@ -77,11 +77,12 @@ namespace App.Tests
             int printed = Phone.Current.Printed.Count;
 
             var page = TestApp.OnPhone(pages[name]);
-            await TestApp.OnPhone(async () =>
+            TestApp.OnPhone(() =>
             {
                 Show(page);
                 return true;
             });
+            Phone.Current.WaitIdle();
             var shown = TestApp.OnPhone(() =>
             {
                 // A tabbed page has its tabs once its data has loaded.
@@ -113,7 +114,7 @@ namespace App.Tests
 
         private static IEnumerable<Page> Pages(Page page)
         {
-            var children = page is MasterDetailPage root ? new[] { root.Master, root.Detail }
+            var children = page is FlyoutPage root ? new[] { root.Flyout, root.Detail }
                 : page is NavigationPage navigation ? navigation.Navigation.NavigationStack
                 : (IEnumerable<Page>)(page as MultiPage<Page>)?.Children ?? Array.Empty<Page>();
             return children.SelectMany(Pages).Prepend(page);
