@@ -124,6 +124,12 @@ namespace PhoneStandIn
                     intent.PutExtra("data", data);
                 }
                 Closed = false;
+                // The app that ran before is gone with its questions and its handlers that still wait.
+                lock (questions)
+                {
+                    questions.Clear();
+                }
+                Volatile.Write(ref operations, 0);
                 activity = (Activity)Activator.CreateInstance(type);
                 activity.Intent = intent;
                 activity.Create(null);
@@ -164,7 +170,7 @@ namespace PhoneStandIn
                     }
                 }
                 bool waiting = Volatile.Read(ref requests) == 0 && System.Environment.TickCount64 - Interlocked.Read(ref lastWork) >= 500;
-                if ((Volatile.Read(ref operations) == 0 || waiting) && !Invoke(() => screen?.Busy ?? false, true))
+                if ((Volatile.Read(ref operations) <= 0 || waiting) && !Invoke(() => screen?.Busy ?? false, true))
                 {
                     return true;
                 }
