@@ -54,8 +54,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 {
                     var attachments = await manager.DownloadDocuments(RequestDetailPage.RequestId);
 
-                    // Hidden documents are dropped for everyone except developers; ReloadData
-                    // below does not apply this filter.
+                    // Hidden documents are dropped for everyone except developers.
                     if (!UserManager.Instance.CurrentUser.IsDeveloper)
                     {
                         this.Attachments = new ObservableCollection<Document>(attachments.Where(x => x.Hidden == false));
@@ -252,7 +251,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 // that follows.
                 assistant.SetManager(requestDetailManager);
                 var attachments = await requestDetailManager.DownloadDocuments(RequestDetailPage.RequestId);
-                this.Attachments = new ObservableCollection<Document>(attachments.ToList());
+                this.Attachments = new ObservableCollection<Document>(attachments.Where(x => UserManager.Instance.CurrentUser.IsDeveloper || !x.Hidden));
             }
         }
 
