@@ -75,6 +75,11 @@ namespace Droid.Tests
             Assert.Contains("Jan Novák  (icon f06e)  fotka.jpg  ", screen);
             Assert.Contains("| Obrazovka", screen);
             Assert.Contains("Jan Novák | (icon f070)  kamera.jpg", screen);
+            SignInAgain("uzivatel", "uzivatel123");
+            Phone.Current.Do("tab 3");
+            screen = Add("1", Save("zprava.txt", new byte[] { 65 }), "zprava");
+            Assert.Contains("Petra Svobodová | zprava.txt  1 B", screen);
+            Assert.DoesNotContain("kamera.jpg", screen);
             Phone.Current.Do("tap 2");
             Phone.Current.Do("tap 1");
             Phone.Current.Do("1");
