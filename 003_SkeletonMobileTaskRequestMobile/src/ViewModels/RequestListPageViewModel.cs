@@ -304,6 +304,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 if (value != null)
                 {
                     OnRequestSelected(value);
+                    OnPropertyChanged(nameof(RequestSelected));
                 }
             }
         }
