@@ -251,7 +251,7 @@ or for the camera, gallery and files with a file's path.";
             }
             else if (verb == "type" && target is InputView input && !input.IsReadOnly)
             {
-                rest = rest ?? "";
+                rest = input.Keyboard == Keyboard.Numeric ? Digits(rest ?? "") : rest ?? "";
                 input.Text = rest.Length > input.MaxLength ? rest.Substring(0, input.MaxLength) : rest;
             }
             else if (verb == "pick" && target is Picker picker)
@@ -597,6 +597,24 @@ or for the camera, gallery and files with a file's path.";
         {
             return view.IsVisible && (view is ActivityIndicator indicator && indicator.IsRunning || view is ProgressBar bar && bar.IsEnabled && bar.Progress == 0 || view is ListView list && list.IsRefreshing
                 || view is Layout layout && ((ILayoutController)layout).Children.OfType<View>().Any(Working));
+        }
+
+        /// <summary>
+        /// A numeric keyboard, as Android's digits key listener, lets through only digits, a leading sign and one
+        /// decimal separator.
+        /// </summary>
+        private static string Digits(string text)
+        {
+            string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            var kept = new StringBuilder();
+            foreach (char c in text)
+            {
+                if (char.IsDigit(c) || (c == '-' && kept.Length == 0) || (c.ToString() == separator && !kept.ToString().Contains(separator)))
+                {
+                    kept.Append(c);
+                }
+            }
+            return kept.ToString();
         }
 
         /// <summary>A check box that is no Xamarin.Forms CheckBox: a view with a bindable IsChecked.</summary>
