@@ -197,6 +197,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 {
                     this.request = request;
                     this.GenerateInfoCollection();
+                    OnPropertyChanged(nameof(RequestName));
                 }
             }
 
