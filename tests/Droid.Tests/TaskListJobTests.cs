@@ -15,19 +15,18 @@ namespace Droid.Tests
     public class TaskListJobTests : AppTest
     {
         [Fact]
-        public void ADeveloperCreatesATaskWithHoursAndAReminderAndItsDetailOpens()
+        public void ADeveloperCreatesATaskOnceItsFieldsAreFilledAndItsDetailOpens()
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
             Phone.Current.Do("tap 4");
+
+            Assert.Contains("Toto pole je povinné", Phone.Current.Do("tap 14"));
+            Phone.Current.Do("1");
             Phone.Current.Do("type 2 Export do PDF");
             Phone.Current.Do("pick 3 Vysoká");
             Phone.Current.Do("pick 5 Nová funkce");
             Phone.Current.Do("pick 7 Petra Svobodová");
-            Phone.Current.Do("type 8 abc");
-
-            Assert.Contains("Pole musí být decimální číslo", Phone.Current.Do("tap 14"));
-            Phone.Current.Do("1");
             Phone.Current.Do("type 8 3");
             Phone.Current.Do("date 12 2026-07-01");
             Phone.Current.Do("date 14 09:30");
