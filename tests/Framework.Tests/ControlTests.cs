@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using PhoneStandIn;
 using Skeleton.Mobile.Framework.Controls.Forms.Lists;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -36,38 +37,46 @@ namespace Framework.Tests
         [Fact]
         public void EmptyLabelListViewShowsItsTextOnlyWhileTheListHasNoItems()
         {
-            var notes = new ObservableCollection<string>();
-            var listView = new ListView { ItemsSource = notes, IsPullToRefreshEnabled = true };
-            var view = new EmptyLabelListView { EmptyText = "No notes", ListView = listView };
-            var label = ((Grid)view.Content).Children.OfType<Label>().Single();
-            Assert.True(label.IsVisible);
-            Assert.Equal("No notes", label.Text);
-            Assert.True(label.InputTransparent);
+            // Bindings reach their targets on the UI thread.
+            Phone.Current.Invoke(() =>
+            {
+                var notes = new ObservableCollection<string>();
+                var listView = new ListView { ItemsSource = notes, IsPullToRefreshEnabled = true };
+                var view = new EmptyLabelListView { EmptyText = "No notes", ListView = listView };
+                var label = ((Grid)view.Content).Children.OfType<Label>().Single();
+                Assert.True(label.IsVisible);
+                Assert.Equal("No notes", label.Text);
+                Assert.True(label.InputTransparent);
 
-            notes.Insert(0, "note");
-            Assert.False(label.IsVisible);
-            notes.Remove("note");
-            Assert.True(label.IsVisible);
+                notes.Insert(0, "note");
+                Assert.False(label.IsVisible);
+                notes.Remove("note");
+                Assert.True(label.IsVisible);
 
-            listView.ItemsSource = new[] { "history" };
-            Assert.False(label.IsVisible);
-            notes.Add("old list");
-            listView.ItemsSource = null;
-            Assert.True(label.IsVisible);
+                listView.ItemsSource = new[] { "history" };
+                Assert.False(label.IsVisible);
+                notes.Add("old list");
+                listView.ItemsSource = null;
+                Assert.True(label.IsVisible);
+            });
         }
 
         [Fact]
         public void CheckBoxTogglesItsBoundValueFromTheBoxAndFromItsText()
         {
-            var checkBox = new SkeletonCheckBox { Text = "Attach log" };
-            var box = ((StackLayout)checkBox.Content).Children.OfType<Xamarin.Forms.CheckBox>().Single();
-            var label = ((StackLayout)checkBox.Content).Children.OfType<Label>().Single();
+            // Bindings reach their targets on the UI thread.
+            Phone.Current.Invoke(() =>
+            {
+                var checkBox = new SkeletonCheckBox { Text = "Attach log" };
+                var box = ((StackLayout)checkBox.Content).Children.OfType<Xamarin.Forms.CheckBox>().Single();
+                var label = ((StackLayout)checkBox.Content).Children.OfType<Label>().Single();
 
-            box.IsChecked = true;
-            Assert.True(checkBox.IsChecked);
-            ((TapGestureRecognizer)label.GestureRecognizers[0]).SendTapped(label);
-            Assert.False(box.IsChecked);
-            Assert.Equal("Attach log", label.Text);
+                box.IsChecked = true;
+                Assert.True(checkBox.IsChecked);
+                ((TapGestureRecognizer)label.GestureRecognizers[0]).SendTapped(label);
+                Assert.False(box.IsChecked);
+                Assert.Equal("Attach log", label.Text);
+            });
         }
 
         [Fact]

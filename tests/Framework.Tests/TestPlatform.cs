@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Threading;
-using System.Threading.Tasks;
 using Skeleton.Mobile.Framework.Device.Tools;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -12,15 +9,14 @@ using FrameworkDevice = Skeleton.Mobile.Framework.Device.Device;
 namespace Framework.Tests
 {
     /// <summary>
-    /// Test-only platform: the least of Xamarin.Forms' platform services that lets pages and apps
-    /// be created, and a Device with its files in a new temporary folder.
+    /// The stand-in phone's Forms platform without its screen, a Device with its files in a new
+    /// temporary folder, and alerts, prompts and action sheets answered from Answers.
     /// </summary>
-    public class TestPlatform : IPlatformServices, ISystemResourcesProvider
+    public static class TestPlatform
     {
         public static void Init()
         {
-            Xamarin.Forms.Device.PlatformServices = new TestPlatform();
-            DependencyService.RegisterSingleton<ISystemResourcesProvider>(new TestPlatform());
+            Forms.Init(null, null);
             var folder = Path.Combine(Path.GetTempPath(), "Framework.Tests", Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
             FrameworkDevice.Instance = new FrameworkDevice(folder, new TestDialogs(), null, null, null);
@@ -65,24 +61,6 @@ namespace Framework.Tests
             Shown.Add(title + ": " + message);
             return Answers.Count > 0 ? Answers.Dequeue() : null;
         }
-
-        public bool IsInvokeRequired => false;
-        public OSAppTheme RequestedTheme => OSAppTheme.Light;
-        public string RuntimePlatform => "Test";
-        public void BeginInvokeOnMainThread(Action action) => action();
-        public Ticker CreateTicker() => null;
-        public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
-        public string GetHash(string input) => input;
-        public string GetMD5Hash(string input) => input;
-        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
-        public Color GetNamedColor(string name) => Color.Default;
-        public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
-        public void OpenUriAction(Uri uri) => throw new NotSupportedException();
-        public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
-        public void QuitApplication() => throw new NotSupportedException();
-        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(100, 20));
-        public IResourceDictionary GetSystemResources() => new ResourceDictionary();
     }
 
     public class TestDialogs : Skeleton.Mobile.Framework.Device.AbsDialogs
