@@ -1,5 +1,3 @@
-using System;
-
 namespace Skeleton.Mobile.Framework.Controls.Assistant
 {
     /// <summary>
@@ -7,8 +5,6 @@ namespace Skeleton.Mobile.Framework.Controls.Assistant
     /// </summary>
     public interface IErrorDialogListener
     {
-        event EventHandler ErrorDialogClosed;
-
         void OnErrorDialogClosed();
     }
 }
