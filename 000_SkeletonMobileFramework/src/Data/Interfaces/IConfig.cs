@@ -6,11 +6,6 @@ namespace Skeleton.Mobile.Framework.Data.Interfaces
     public interface IConfig
     {
         /// <summary>
-        /// The XML namespace of the services' messages.
-        /// </summary>
-        string XmlNamespace { get; }
-
-        /// <summary>
         /// Whether logout dates are sent in UTC.
         /// </summary>
         bool DateLogoutInUTC { get; }
