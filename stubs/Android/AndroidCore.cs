@@ -193,11 +193,11 @@ namespace Android.Content
             return this;
         }
 
-        /// <summary>The phone's app that handles the intent, or null when it has none.</summary>
+        /// <summary>Not null when one of the phone's apps handles the intent.</summary>
         public ComponentName ResolveActivity(PackageManager pm)
         {
             var app = Phone.Current.AppFor(this);
-            return app == null ? null : new ComponentName("standin.phone", app);
+            return app == null ? null : new ComponentName();
         }
     }
 
@@ -209,15 +209,6 @@ namespace Android.Content
 
     public class ComponentName : Java.Lang.Object
     {
-        public ComponentName(string pkg, string cls)
-        {
-            PackageName = pkg;
-            ClassName = cls;
-        }
-
-        public string PackageName { get; }
-
-        public string ClassName { get; }
     }
 
     public class ActivityNotFoundException : Exception
