@@ -11,7 +11,6 @@ using Skeleton.Mobile.Framework.Error.Forms.ErrorReport;
 using Skeleton.Mobile.TaskRequestMobile.Views.Abstract;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.Framework.Controls.Forms.Pages;
-using Skeleton.Mobile.Framework.Tools;
 
 namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 {

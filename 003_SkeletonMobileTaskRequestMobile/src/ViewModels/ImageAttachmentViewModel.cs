@@ -4,7 +4,6 @@ using Skeleton.Mobile.TaskRequestMobile.Tools;
 using Skeleton.Mobile.Framework.Controls.Forms.Tools;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.Framework.Data.SF.Managers;
-using Skeleton.Mobile.Framework.Tools;
 using System;
 using System.Threading.Tasks;
 using System.IO;

@@ -1,7 +1,6 @@
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Skeleton.Mobile.Framework.Data.Manager;
 using Skeleton.Mobile.Framework.Error.Log;
-using Skeleton.Mobile.Framework.Tools;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels.ItemViewModel;
 using Skeleton.Mobile.TaskRequestMobile.Views;

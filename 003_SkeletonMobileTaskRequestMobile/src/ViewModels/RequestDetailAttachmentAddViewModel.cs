@@ -16,7 +16,6 @@ using Skeleton.Mobile.Framework.Controls.Forms.Pages;
 using Skeleton.Mobile.Framework.Device;
 using Skeleton.Mobile.Framework.Device.Picture;
 using Skeleton.Mobile.Framework.Error.Log;
-using Skeleton.Mobile.Framework.Tools.LINQ;
 using Xamarin.Forms;
 
 namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
