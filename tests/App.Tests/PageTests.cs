@@ -8,6 +8,7 @@ using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels;
 using Skeleton.Mobile.TaskRequestMobile.Views;
 using Skeleton.Mobile.TaskRequestMobile.Views.Components;
+using Skeleton.Mobile.TaskRequestMobile.Views.CustomViews;
 using Xamarin.Forms;
 using Xunit;
 
@@ -17,7 +18,7 @@ namespace App.Tests
     /// Every page of the app, made as the app makes it, laid out at a phone's size and shown
     /// (loading its data from the service): its view model is bound, every resource it names
     /// resolves (each row of its lists drawn from its template), every binding finds its property,
-    /// and no error is shown.
+    /// and no error is shown. Also the date pickers of the new task page.
     /// </summary>
     public class PageTests
     {
@@ -105,6 +106,25 @@ namespace App.Tests
             Assert.True(!problems.Any(), string.Join("\n", problems));
         }
 
+        [Fact]
+        public void TheTermDatePickedForANewTaskReachesItsViewModel()
+        {
+            var page = TestApp.OnPhone(() => new AddTaskPage());
+            var viewModel = (AddTaskViewModel)page.BindingContext;
+            var pickers = TestApp.OnPhone(() => Descendants(page).OfType<NullableDatePicker>().ToList());
+
+            TestApp.OnPhone(() => pickers[0].Date = new DateTime(2030, 5, 17));
+            Assert.Equal(new DateTime(2030, 5, 17), viewModel.TermDate);
+            Assert.Equal(new DateTime(2030, 5, 18), pickers[1].NullableDate);
+
+            // A reminder with a time keeps it when it reaches the picker.
+            TestApp.OnPhone(() => viewModel.NotificationDate = new DateTime(2030, 5, 20, 9, 30, 0));
+            Assert.Equal(new DateTime(2030, 5, 20, 9, 30, 0), viewModel.NotificationDate);
+
+            TestApp.OnPhone(() => viewModel.TermDate = null);
+            Assert.Null(pickers[0].NullableDate);
+        }
+
         private static void Show(Page page)
         {
             ((IVisualElementController)page).IsPlatformEnabled = true;
@@ -141,6 +161,11 @@ namespace App.Tests
             {
                 DrawRows(child);
             }
+        }
+
+        private static IEnumerable<Element> Descendants(Element element)
+        {
+            return ((IElementController)element).LogicalChildren.SelectMany(child => Descendants(child).Prepend(child));
         }
     }
 }
