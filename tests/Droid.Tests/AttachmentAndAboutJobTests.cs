@@ -147,7 +147,7 @@ namespace Droid.Tests
             Start(null);
             SignIn("uzivatel", "uzivatel123");
 
-            Assert.Contains("[4] Verze      1.0", Phone.Current.Do("tap 7"));
+            Assert.Contains("[4] Verze      1.0", Phone.Current.Do("tap 6"));
             Phone.Current.Do("tap 1");
             Assert.Equal("[browser] would open https://request.vendor.example/", Phone.Current.Printed.Last());
             Phone.Current.Do("tap 3");
@@ -159,7 +159,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("uzivatel", "uzivatel123");
-            Phone.Current.Do("tap 7");
+            Phone.Current.Do("tap 6");
             Phone.Current.Do("tap 2");
             Phone.Current.Do("type 1 Aplikace spadla");
             Phone.Current.Do("type 2 petra@");
@@ -197,7 +197,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 7");
+            Phone.Current.Do("tap 6");
             Phone.Current.Do("tap 4");
             Phone.Current.Do("tap 4");
             Assert.Contains("Pro tuto akci musíte zadat heslo", Phone.Current.Do("tap 4"));
@@ -236,7 +236,7 @@ namespace Droid.Tests
         private static void SignInAgain(string user, string password)
         {
             Phone.Current.Do("back");
-            Phone.Current.Do("tap 3");
+            Phone.Current.Do("tap 7");
             Phone.Current.Do("1");
             SignIn(user, password);
             Phone.Current.Do("tap 1");

@@ -66,7 +66,7 @@ namespace Droid.Tests
             Start(null);
             SignIn("vyvojar", "vyvojar123");
 
-            foreach (var (tile, title) in new[] { (2, "Profil"), (4, "Nový úkol"), (5, "Moje práce"), (6, "Seznam výtvorů"), (7, "O aplikaci") })
+            foreach (var (tile, title) in new[] { (2, "Profil"), (3, "Nový úkol"), (4, "Moje práce"), (5, "Seznam výtvorů"), (6, "O aplikaci") })
             {
                 Assert.Contains($"=== {title} ===", Phone.Current.Do("tap " + tile));
                 Assert.Contains("=== TaskRequest ===", Phone.Current.Do("back"));
@@ -80,9 +80,9 @@ namespace Droid.Tests
             SignIn("vyvojar", "vyvojar123");
 
             var items = Phone.Current.Do("menu").Split('\n').Where(line => line.StartsWith("[")).Select(line => line.Substring(line.IndexOf(')') + 1).Trim());
-            Assert.Equal(new[] { "Jan Novák", "Domů", "Odhlásit", "Nový úkol", "Moje práce", "Seznam úkolů", "O aplikaci" }, items);
-            Assert.Contains("=== Moje práce ===", Phone.Current.Do("tap 5"));
-            Assert.Contains("[5]* (icon f0b1)  Moje práce", Phone.Current.Do("menu"));
+            Assert.Equal(new[] { "Jan Novák", "Domů", "Nový úkol", "Moje práce", "Seznam úkolů", "O aplikaci", "Odhlásit" }, items);
+            Assert.Contains("=== Moje práce ===", Phone.Current.Do("tap 4"));
+            Assert.Contains("[4]* (icon f0b1)  Moje práce", Phone.Current.Do("menu"));
             Assert.Contains("=== TaskRequest ===", Phone.Current.Do("tap 2"));
         }
 
@@ -131,18 +131,18 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 4");
+            Phone.Current.Do("tap 3");
             Assert.Contains("Zákaznický portál", Phone.Current.Do("pick 1"));
             Phone.Current.Do("back");
             Phone.Current.Do("back");
-            Phone.Current.Do("tap 3");
+            Phone.Current.Do("tap 7");
             Assert.Contains("=== TaskRequest ===", Phone.Current.Do("2"));
-            Phone.Current.Do("tap 3");
+            Phone.Current.Do("tap 7");
 
             Assert.Contains("[3] < Přihlásit se >", Phone.Current.Do("1"));
             Assert.Contains("[3] < Přihlásit se >", StartAgain(null));
             SignIn("uzivatel", "uzivatel123");
-            Phone.Current.Do("tap 4");
+            Phone.Current.Do("tap 3");
             Assert.DoesNotContain("Zákaznický portál", Phone.Current.Do("pick 1"));
             Phone.Current.Do("back");
         }

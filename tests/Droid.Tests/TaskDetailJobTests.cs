@@ -15,7 +15,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 6");
+            Phone.Current.Do("tap 5");
 
             string screen = Phone.Current.Do("tap 5");
 

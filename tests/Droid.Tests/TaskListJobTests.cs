@@ -19,7 +19,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 4");
+            Phone.Current.Do("tap 3");
 
             Assert.Contains("Toto pole je povinné", Phone.Current.Do("tap 14"));
             Phone.Current.Do("1");
@@ -46,7 +46,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            string screen = Phone.Current.Do("tap 5");
+            string screen = Phone.Current.Do("tap 4");
             Assert.Contains("Stav  V řešení", screen);
             Assert.DoesNotContain("Tmavý motiv", screen);
 
@@ -60,7 +60,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 5");
+            Phone.Current.Do("tap 4");
             Phone.Current.Do("tap 1");
             Phone.Current.Do("type 4 zzz");
 
@@ -79,7 +79,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            string screen = Phone.Current.Do("tap 6");
+            string screen = Phone.Current.Do("tap 5");
             Assert.Contains("Tmavý motiv", screen);
             Assert.Contains("Přepsat komunikaci se serverem", screen);
 
@@ -95,7 +95,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 6");
+            Phone.Current.Do("tap 5");
             Phone.Current.Do("tap 1");
             Phone.Current.Do("pick 8 Ano");
             Assert.Contains("Žádný výtvor nebyl nalezen", Phone.Current.Do("tap 9"));
@@ -116,7 +116,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 5");
+            Phone.Current.Do("tap 4");
             Phone.Current.Do("tap 1");
             Phone.Current.Do("tap 5");
             Phone.Current.Do("tap 2");
@@ -137,7 +137,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 6");
+            Phone.Current.Do("tap 5");
             Phone.Current.Do("tap 3");
 
             InOrder(Phone.Current.Do("6"), "Tmavý motiv", "Přepsat komunikaci", "Aplikace padá");
@@ -152,7 +152,7 @@ namespace Droid.Tests
         {
             Start(null);
             SignIn("vyvojar", "vyvojar123");
-            Phone.Current.Do("tap 6");
+            Phone.Current.Do("tap 5");
 
             string info = Phone.Current.Do("tap 2");
 

@@ -7,11 +7,11 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Models
     {
         Profile,
         Homepage,
-        Logout,
         AddTask,
         MyWork,
         RequestList,
         AboutApp,
+        Logout,
         Home = Homepage,
         MyWorklist = MyWork,
         List = RequestList,
