@@ -1,7 +1,7 @@
 // Stand-in for the Android phone itself: its folders, its one UI thread, the lines typed on it (commands and
 // answers), the apps it comes with (camera, gallery, file picker, viewer, browser, media scanner) and its launcher,
 // which starts an app's MainLauncher activity. Run(...) is the phone in a terminal; tests use Phone.Current
-// headless: Launch(...), Do(line), Screen, Printed, WaitIdle().
+// headless: Launch(...), Do(line), Screen, Printed, WaitIdle(), and Invoke(...) to run code on its UI thread.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
