@@ -71,11 +71,20 @@ namespace Droid.Tests
             Phone.Current.Do("1");
             Phone.Current.Do("type 3 Přepsat komunikaci na REST");
             Phone.Current.Do("pick 5 Vysoká");
+            Phone.Current.Do("date 14 2027-03-10");
+            Phone.Current.Do("date 15 2027-03-09");
+            Phone.Current.Do("date 16 09:30");
             string detail = Phone.Current.Do("tap 1");
+            Phone.Current.Do("tap 3");
+            Phone.Current.Do("tap 1");
+            Phone.Current.Do("tap 3");
+            string savedAgain = Phone.Current.Do("tap 1");
 
             Assert.Contains("=== taskid#109 ===", detail);
             Assert.Contains("Přepsat komunikaci na REST\n", detail);
             Assert.Contains("[10] Závažnost  Vysoká", detail);
+            Assert.Contains("Datum oznámení  09.03.2027 9:30:00", detail);
+            Assert.Contains("Datum oznámení  09.03.2027 9:30:00", savedAgain);
         }
 
         [Fact]

@@ -109,12 +109,10 @@ namespace Framework.Tests
         }
 
         [Fact]
-        public async Task ReportIsRefusedWithoutADescriptionOrWithABadEmailAndSaysWhenItCouldNotBeSent()
+        public async Task ReportIsRefusedWithABadEmailButNotWithoutADescriptionAndSaysWhenItCouldNotBeSent()
         {
             FrameworkErrorReportViewModel.ShowPage<ReportPage>(new Factory(navigationPage.Navigation), navigationPage.Navigation);
             var viewModel = (ReportViewModel)navigationPage.CurrentPage.BindingContext;
-            viewModel.SendCommand.Execute(null);
-            viewModel.Description = "It crashed";
             viewModel.Email = "not an address";
             viewModel.SendCommand.Execute(null);
 
@@ -123,7 +121,7 @@ namespace Framework.Tests
             try
             {
                 viewModel.SendCommand.Execute(null);
-                for(var i = 0; i < 100 && TestPlatform.Shown.Count < 3; i++)
+                for(var i = 0; i < 100 && TestPlatform.Shown.Count < 2; i++)
                 {
                     await Task.Delay(50);
                 }
@@ -133,7 +131,7 @@ namespace Framework.Tests
                 Environment.SetEnvironmentVariable(WebServiceConfiguration.ServiceUrlVariable, null);
             }
 
-            Assert.Equal(new[] { "Report: invalid", "Report: invalid", "Report: not sent" }, TestPlatform.Shown);
+            Assert.Equal(new[] { "Report: invalid", "Report: not sent" }, TestPlatform.Shown);
             Assert.IsType<ReportPage>(navigationPage.CurrentPage);
             Assert.False(viewModel.IsInBackgroundWorking);
         }

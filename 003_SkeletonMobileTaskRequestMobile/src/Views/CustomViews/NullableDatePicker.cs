@@ -30,7 +30,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views.CustomViews
 
         private void OnDateSelected(object sender, DateChangedEventArgs e)
         {
-            // The base picker holds dates without time; a NullableDate on that day keeps its time.
+            // The base picker holds dates without time; a NullableDate already on that day stays as it is.
             if (NullableDate?.Date != e.NewDate)
                 NullableDate = e.NewDate;
         }
@@ -44,6 +44,10 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views.CustomViews
             picker.Format = date.HasValue ? "d" : " ";
             if (date.HasValue)
                 picker.Date = date.Value;
+            // A date with a time follows the picker's day once the UI thread is free, so the code
+            // that set it may still read it at once.
+            if (date?.TimeOfDay > TimeSpan.Zero)
+                Device.BeginInvokeOnMainThread(() => picker.NullableDate = picker.NullableDate?.Date);
         }
     }
 }

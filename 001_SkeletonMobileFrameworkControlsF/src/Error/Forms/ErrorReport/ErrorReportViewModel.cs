@@ -126,13 +126,12 @@ namespace Skeleton.Mobile.Framework.Error.Forms.ErrorReport
         }
 
         /// <summary>
-        /// A description is required and an e-mail, when given, must look like one. The page closes
-        /// once the report is sent.
+        /// An e-mail, when given, must look like one. The page closes once the report is sent.
         /// </summary>
         private async Task Send()
         {
             var dialogs = Framework.Device.Device.Instance.Dialogs;
-            if(string.IsNullOrWhiteSpace(Description) || (!string.IsNullOrWhiteSpace(Email) && !EmailPattern.IsMatch(Email.Trim())))
+            if(!string.IsNullOrWhiteSpace(Email) && !EmailPattern.IsMatch(Email.Trim()))
             {
                 dialogs.ShowDialog(InputNotValidTitle, InputNotValidMessage);
                 return;
