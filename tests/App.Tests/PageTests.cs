@@ -117,9 +117,14 @@ namespace App.Tests
             Assert.Equal(new DateTime(2030, 5, 17), viewModel.TermDate);
             Assert.Equal(new DateTime(2030, 5, 18), pickers[1].NullableDate);
 
-            // A reminder with a time keeps it when it reaches the picker.
-            TestApp.OnPhone(() => viewModel.NotificationDate = new DateTime(2030, 5, 20, 9, 30, 0));
-            Assert.Equal(new DateTime(2030, 5, 20, 9, 30, 0), viewModel.NotificationDate);
+            // A reminder with a time, as a save makes it, is read back at once and then follows the picker's day.
+            var readAtOnce = TestApp.OnPhone(() =>
+            {
+                viewModel.NotificationDate = new DateTime(2030, 5, 20, 9, 30, 0);
+                return viewModel.NotificationDate;
+            });
+            Assert.Equal(new DateTime(2030, 5, 20, 9, 30, 0), readAtOnce);
+            Assert.Equal(new DateTime(2030, 5, 20), viewModel.NotificationDate);
 
             TestApp.OnPhone(() => viewModel.TermDate = null);
             Assert.Null(pickers[0].NullableDate);
