@@ -124,7 +124,7 @@ namespace App.Tests
                 return viewModel.NotificationDate;
             });
             Assert.Equal(new DateTime(2030, 5, 20, 9, 30, 0), readAtOnce);
-            Assert.Equal(new DateTime(2030, 5, 20), viewModel.NotificationDate);
+            Assert.Equal(new DateTime(2030, 5, 20), TestApp.OnPhone(() => viewModel.NotificationDate));
 
             TestApp.OnPhone(() => viewModel.TermDate = null);
             Assert.Null(pickers[0].NullableDate);

@@ -44,6 +44,8 @@ namespace Framework.Tests
         {
             var viewModel = new MaintenancePageViewModel(new TestConfigurationFactory());
             Assert.Equal(WebServices.Production, viewModel.AppWebService.ID);
+            viewModel.AppWebService = viewModel.AppWebServiceList.Single(s => s.ID == WebServices.Test);
+            viewModel.AppWebService = viewModel.AppWebServiceList.Single(s => s.ID == WebServices.Production);
             viewModel.ErrorReportWebService = viewModel.ErrorReportWebServiceList.Single(s => s.ID == WebServices.Test);
             viewModel.SaveCommand.Execute(null);
             Assert.Equal(new[] { "Změna služeb: Změnily se služby, je potřeba aplikaci restartovat, aby vše fungovalo jak má." }, TestPlatform.Shown);

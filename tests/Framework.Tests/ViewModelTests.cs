@@ -1,4 +1,6 @@
 using System.Threading.Tasks;
+using System.Windows.Input;
+using PhoneStandIn;
 using Skeleton.Mobile.Framework.Controls.Forms.Tools;
 using Skeleton.Mobile.Framework.Controls.Forms.ViewModels;
 using Xunit;
@@ -29,6 +31,48 @@ namespace Framework.Tests
             command.Execute();
 
             Assert.Equal(2, runs);
+        }
+
+        [Fact]
+        public void SafetyCommandAnswersABindingWithItsLastResultWhileItsCanExecuteStillAwaits()
+        {
+            var allowed = new TaskCompletionSource<bool>();
+            var command = new SafetyCommand(() => Task.CompletedTask, async parameter => await allowed.Task);
+            var changes = 0;
+            command.CanExecuteChanged += (sender, e) => changes++;
+
+            Assert.True(((ICommand)command).CanExecute(null));
+            allowed.SetResult(false);
+
+            Assert.Equal(1, changes);
+            Assert.False(((ICommand)command).CanExecute(null));
+        }
+
+        [Fact]
+        public void RefreshLooperStartsAgainWhenANewIntervalCancelsALoopThatHonorsItsToken()
+        {
+            var calls = 0;
+            var blocked = new TaskCompletionSource<bool>();
+            var again = new TaskCompletionSource<bool>();
+            var looper = new RefreshLooper(60000, async token =>
+            {
+                if(++calls == 1)
+                {
+                    await blocked.Task;
+                    token.ThrowIfCancellationRequested();
+                }
+                again.TrySetResult(true);
+            });
+
+            Phone.Current.Invoke(() =>
+            {
+                looper.StartLoop();
+                looper.LoopMilliseconds = 50;
+                blocked.SetResult(true);
+            });
+
+            Assert.True(again.Task.Wait(5000));
+            looper.Dispose();
         }
 
         private class CountingViewModel : CancellationViewModel

@@ -94,7 +94,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ProgressIndication
                 if(backgroundWorking)
                 {
                     // The detached content is explicitly given the page's binding context while it
-                    // is off the page.
+                    // is off the page; OnBindingContextChanged keeps it the page's.
                     pageContent = Content;
                     pageContent.BindingContext = this.BindingContext;
                     Content = backgroundWorkingContent;
@@ -109,6 +109,11 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ProgressIndication
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+
+            if(pageContent != null)
+            {
+                pageContent.BindingContext = BindingContext;
+            }
 
             // The old view model is unsubscribed before the new one is subscribed, so at most one
             // handler is attached.

@@ -82,9 +82,9 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.Tools
                     await Task.Delay(LoopMilliseconds, localTokenSource.Token);
                 }
             }
-            catch(TaskCanceledException)
+            catch(OperationCanceledException)
             {
-                // Task.Delay was canceled
+                // Task.Delay, or a loop that honors its token, was canceled
             }
 
             isRunning = false;

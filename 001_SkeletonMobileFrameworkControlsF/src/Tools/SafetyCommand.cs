@@ -90,13 +90,10 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.Tools
 
         bool ICommand.CanExecute(object parameter)
         {
+            // While canExecuteAction still awaits, the last evaluated result stands; CanExecute
+            // raises CanExecuteChanged once the new one differs.
             var t = CanExecute(parameter);
-            if(!t.IsCompleted)
-            {
-                t.RunSynchronously();
-            }
-
-            return t.Result;
+            return t.IsCompleted ? t.Result : canExecute;
         }
     }
 }

@@ -84,8 +84,8 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
             get => appWebService;
             set
             {
-                // Null and the service already selected in the configuration are ignored.
-                if(value != null && config.AppWebServiceConfiguration.SelectedWebService != value)
+                // Null and the service already chosen here are ignored.
+                if(value != null && appWebService != value)
                 {
                     appWebService = value;
                     OnPropertyChanged(nameof(AppWebService));
@@ -98,7 +98,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
             get => notificationWebService;
             set
             {
-                if(value != null && config.NotificationServiceConfiguration.SelectedWebService != value)
+                if(value != null && notificationWebService != value)
                 {
                     notificationWebService = value;
                     OnPropertyChanged(nameof(NotificationWebService));
@@ -111,7 +111,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
             get => errorReportWebService;
             set
             {
-                if(value != null && config.ErrorReportWebServiceConfiguration.SelectedWebService != value)
+                if(value != null && errorReportWebService != value)
                 {
                     errorReportWebService = value;
                     OnPropertyChanged(nameof(ErrorReportWebService));
