@@ -50,7 +50,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             var matrix = new Matrix();
             matrix.PostRotate(rotate);
             // The image is decoded at full resolution with no sampling, so large photos cost their
-            // full memory here.
+            // full memory here until the bitmaps are recycled below.
             var bmp = Bitmap.CreateBitmap(BitmapFactory.DecodeFile(file.AbsolutePath));
             var bmpRotated = Bitmap.CreateBitmap(bmp, 0, 0, bmp.Width, bmp.Height, matrix, true);
             // FileMode.Create truncates the original file, which is overwritten in place with a
@@ -58,6 +58,8 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             var stream = new FileStream(file.AbsolutePath, System.IO.FileMode.Create);
             bmpRotated.Compress(Bitmap.CompressFormat.Jpeg, 80, stream);
             stream.Close();
+            bmp.Recycle();
+            bmpRotated.Recycle();
         }
 
         public static Bitmap DecodeFile(string pathName, int dstWidth, int dstHeight, AbsPictureManager.ScalingLogic scalingLogic)
@@ -83,15 +85,20 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             int srcWidth = rotation == 90 || rotation == 270 ? unscaledBitmap.Height : unscaledBitmap.Width;
             int srcHeight = rotation == 90 || rotation == 270 ? unscaledBitmap.Width : unscaledBitmap.Height;
 
+            Rect srcRect = CalculateSrcRect(srcWidth, srcHeight, dstWidth, dstHeight, scalingLogic);
             Rect dstRect = CalculateDstRect(srcWidth, srcHeight, dstWidth, dstHeight, scalingLogic);
 
             var matrix = new Matrix();
             matrix.PreRotate(rotation);
             // The scale applies after rotation to the upright size. CreateBitmap then moves the
             // rotated result back to the origin.
-            matrix.PostScale((float)dstRect.Width() / (float)srcWidth, (float)dstRect.Height() / (float)srcHeight);
+            matrix.PostScale((float)dstRect.Width() / (float)srcRect.Width(), (float)dstRect.Height() / (float)srcRect.Height());
 
-            return Bitmap.CreateBitmap(unscaledBitmap, 0, 0, unscaledBitmap.Width, unscaledBitmap.Height, matrix, true);
+            // srcRect is centered in the upright image, so for a quarter-turn its axes swap back
+            // to the stored bitmap.
+            bool quarterTurn = rotation == 90 || rotation == 270;
+            return Bitmap.CreateBitmap(unscaledBitmap, quarterTurn ? srcRect.Top : srcRect.Left, quarterTurn ? srcRect.Left : srcRect.Top,
+                quarterTurn ? srcRect.Height() : srcRect.Width(), quarterTurn ? srcRect.Width() : srcRect.Height(), matrix, true);
         }
 
         /// <summary>

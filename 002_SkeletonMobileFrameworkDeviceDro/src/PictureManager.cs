@@ -7,7 +7,6 @@ using Android.Support.V4.Content;
 using Android.Media;
 using Android.Provider;
 using Java.IO;
-using Java.Nio;
 using Java.Text;
 using Java.Util;
 
@@ -97,7 +96,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             //open camera
             Intent cameraIntent = new Intent(MediaStore.ActionImageCapture);
             // Returns null when no camera app is available or no file could be created; the
-            // handler stays subscribed in that case.
+            // handler is then unsubscribed, as no result will come for it.
             if (cameraIntent.ResolveActivity(context.PackageManager) != null)
             {
                 File photoFile = GetImageFile(photoDirectory ?? Device.Instance.CurrentAppManager.Name);
@@ -119,11 +118,13 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
                 }
                 else
                 {
+                    pictureResult.ActivityResult -= completeDelegate;
                     return null;
                 }
             }
             else
             {
+                pictureResult.ActivityResult -= completeDelegate;
                 return null;
             }
 
@@ -191,11 +192,13 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             PictureData output = new PictureData() { FilePath = imgPath, Name = imgPath.Substring(imgPath.LastIndexOf("/") + 1) };
 
             // The content comes from the Uri stream and not from imgPath, which may be the
-            // temporary copy. The stream is never disposed.
-            Stream newPhoto = context.ContentResolver.OpenInputStream(uri);
-            var ms = new MemoryStream();
-            await newPhoto.CopyToAsync(ms);
-            output.Content = ms.ToArray();
+            // temporary copy.
+            using (Stream newPhoto = context.ContentResolver.OpenInputStream(uri))
+            {
+                var ms = new MemoryStream();
+                await newPhoto.CopyToAsync(ms);
+                output.Content = ms.ToArray();
+            }
 
             return output;
         }
@@ -214,9 +217,14 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
 
                 File file = new File(storageDir, name);
                 FileOutputStream outputFile = new FileOutputStream(file);
-
-                await outputFile.WriteAsync(data);
-                outputFile.Close();
+                try
+                {
+                    await outputFile.WriteAsync(data);
+                }
+                finally
+                {
+                    outputFile.Close();
+                }
 
                 if (sendBroadcast)
                 {
@@ -256,13 +264,15 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             // exact scaling.
             var unscaled = PhotoTools.DecodeFile(path, width, height, scalingLogic);
 
-            // The early return gives raw pixel bytes in the bitmap's config, not encoded JPEG or
-            // PNG data, unlike the byte[] overload.
+            // A bitmap that already fits is encoded as it is, unscaled and, as in the byte[]
+            // overload, without EXIF rotation.
             if (scalingLogic == AbsPictureManager.ScalingLogic.Fit && unscaled.Width <= width && unscaled.Height <= height)
             {
-                var buffer = ByteBuffer.Allocate(unscaled.ByteCount);
-                unscaled.CopyPixelsToBuffer(buffer);
-                return buffer.ToArray<byte>();
+                using (var stream = new MemoryStream())
+                {
+                    unscaled.Compress(pictureFormat == AbsPictureManager.PictureFormat.Png ? Bitmap.CompressFormat.Png : Bitmap.CompressFormat.Jpeg, compressionQuality, stream);
+                    return stream.ToArray();
+                }
             }
 
             float rotate = pictureFormat == AbsPictureManager.PictureFormat.Jpeg ? ConvertOrientation(GetExifOrientation(path)) : 0;
@@ -273,13 +283,14 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
         public override byte[] RemoveTransparency(byte[] data)
         {
             var picture = BitmapFactory.DecodeByteArray(data, 0, data.Length);
-            // Clearing HasAlpha only marks the bitmap as opaque. The result is raw pixel bytes,
-            // not an encoded image.
+            // Clearing HasAlpha marks the bitmap as opaque, so it is encoded as an opaque PNG.
             picture.HasAlpha = false;
 
-            var buffer = ByteBuffer.Allocate(picture.ByteCount);
-            picture.CopyPixelsToBuffer(buffer);
-            return buffer.ToArray<byte>();
+            using (var stream = new MemoryStream())
+            {
+                picture.Compress(Bitmap.CompressFormat.Png, 100, stream);
+                return stream.ToArray();
+            }
         }
 
         private byte[] PerformResize(Bitmap unscaled, float rotation, int width, int height, AbsPictureManager.ScalingLogic scalingLogic, int compressionQuality, AbsPictureManager.PictureFormat pictureFormat)
@@ -377,15 +388,16 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
 
             if (resultPath == null) //Probably in gallery and therefore does not exist in filesystem - write a temporary copy
             {
-                Stream newPhoto = context.ContentResolver.OpenInputStream(uri);
+                using (Stream newPhoto = context.ContentResolver.OpenInputStream(uri))
+                {
+                    // Every gallery pick without a path overwrites the same temporary file name.
+                    Skeleton.Mobile.Framework.Device.Files.AbsInternalFileManager manager = Device.Instance.GetInternalFileManager(galleryTempName);
+                    var ms = new MemoryStream();
+                    await newPhoto.CopyToAsync(ms);
+                    await manager.WriteBytes(ms.ToArray());
 
-                // Every gallery pick without a path overwrites the same temporary file name.
-                Skeleton.Mobile.Framework.Device.Files.AbsInternalFileManager manager = Device.Instance.GetInternalFileManager(galleryTempName);
-                var ms = new MemoryStream();
-                await newPhoto.CopyToAsync(ms);
-                await manager.WriteBytes(ms.ToArray());
-
-                return manager.AbsolutePath;
+                    return manager.AbsolutePath;
+                }
             }
             else
             {
@@ -455,9 +467,8 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             catch (System.Exception)
             {
                 var tempManager = Device.Instance.GetInternalFileManager(exifTempName);
-                // WriteBytes is not awaited, so the file may be incomplete when ExifInterface
-                // reads it.
-                tempManager.WriteBytes(data);
+                // The write is waited for, so ExifInterface reads the complete file.
+                tempManager.WriteBytes(data).Wait();
                 orientation = new ExifInterface(tempManager.AbsolutePath).GetAttributeInt(ExifInterface.TagOrientation, (int)Orientation.Normal);
                 tempManager.Delete();
             }

@@ -62,21 +62,18 @@ namespace Android.Graphics
 
         public int Height => Pixels.Height;
 
-        public int ByteCount => Pixels.RowBytes * Pixels.Height;
-
-        /// <summary>Only marks the bitmap; the pixels stay as they are.</summary>
+        /// <summary>Only marks the bitmap; the pixels stay as they are, and it is encoded opaque when false.</summary>
         public bool HasAlpha { get; set; }
-
-        public void CopyPixelsToBuffer(Java.Nio.Buffer dst)
-        {
-            var bytes = Pixels.Bytes;
-            Array.Copy(bytes, ((Java.Nio.ByteBuffer)dst).Bytes, bytes.Length);
-        }
 
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
-            return Pixels.Encode(stream, format.Format, quality);
+            using (var pixmap = new SKPixmap(HasAlpha ? Pixels.Info : Pixels.Info.WithAlphaType(SKAlphaType.Opaque), Pixels.GetPixels(), Pixels.RowBytes))
+            {
+                return pixmap.Encode(stream, format.Format, quality);
+            }
         }
+
+        public void Recycle() => Pixels.Dispose();
 
         public static Bitmap CreateBitmap(Bitmap src) => new Bitmap(src.Pixels.Copy());
 

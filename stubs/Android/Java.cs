@@ -1,4 +1,4 @@
-// Stand-in for Android: the Java.Lang, Java.IO, Java.Nio, Java.Text and Java.Util members that 002 and 004 call,
+// Stand-in for Android: the Java.Lang, Java.IO, Java.Text and Java.Util members that 002 and 004 call,
 // and Android.Runtime's ResourceIdManager, done with System.IO on the stand-in phone's folders.
 using System;
 using System.IO;
@@ -8,11 +8,6 @@ namespace Java.Lang
 {
     public class Object
     {
-        /// <summary>On a phone this reads a Java array; only a ByteBuffer hands its bytes out here.</summary>
-        public virtual T[] ToArray<T>()
-        {
-            throw new InvalidCastException(GetType().FullName + " is not a Java array");
-        }
     }
 }
 
@@ -104,27 +99,6 @@ namespace Java.IO
         public override Task WriteAsync(byte[] b) => stream.WriteAsync(b, 0, b.Length);
 
         public override void Close() => stream.Dispose();
-    }
-}
-
-namespace Java.Nio
-{
-    public abstract class Buffer : Java.Lang.Object
-    {
-    }
-
-    public class ByteBuffer : Buffer
-    {
-        internal readonly byte[] Bytes;
-
-        private ByteBuffer(int capacity)
-        {
-            Bytes = new byte[capacity];
-        }
-
-        public static ByteBuffer Allocate(int capacity) => new ByteBuffer(capacity);
-
-        public override T[] ToArray<T>() => (T[])(object)Bytes.Clone();
     }
 }
 

@@ -44,6 +44,28 @@ namespace Droid.Tests
         }
 
         [Fact]
+        public void ResizePictureCropsARotatedPhotoToTheTargetsAspect()
+        {
+            // Upright 200x400 with the red corner top right; the square crop keeps its middle.
+            using var cropped = SKBitmap.Decode(pictures.ResizePicture(Jpeg(400, 200, exifOrientation: 6), 100, 100, AbsPictureManager.ScalingLogic.Crop));
+
+            Assert.Equal((100, 100), (cropped.Width, cropped.Height));
+            Assert.False(IsRed(cropped.GetPixel(95, 5)));
+        }
+
+        [Fact]
+        public void AFittingPictureFileAndAPngWithoutTransparencyComeBackAsImages()
+        {
+            using var fitting = SKBitmap.Decode(pictures.ResizePicture(Save("small.jpg", Jpeg(30, 20, exifOrientation: 1)), 1000, 1000));
+            Assert.Equal((30, 20), (fitting.Width, fitting.Height));
+
+            using var transparent = new SKBitmap(10, 10);
+            transparent.Erase(SKColors.Transparent);
+            using var codec = SKCodec.Create(new MemoryStream(pictures.RemoveTransparency(transparent.Encode(SKEncodedImageFormat.Png, 100).ToArray())));
+            Assert.Equal(SKAlphaType.Opaque, codec.Info.AlphaType);
+        }
+
+        [Fact]
         public async Task CameraPickReturnsTheTakenPicture()
         {
             string shot = Save("shot.jpg", Jpeg(40, 30, exifOrientation: 1));
