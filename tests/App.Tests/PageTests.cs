@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using PhoneStandIn;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Configuration;
@@ -128,6 +130,39 @@ namespace App.Tests
 
             TestApp.OnPhone(() => viewModel.TermDate = null);
             Assert.Null(pickers[0].NullableDate);
+        }
+
+        [Fact]
+        public async Task AnImageAttachmentGivesItsWholeImageEachTimeItIsLoaded()
+        {
+            var image = (StreamImageSource)(await TestApp.OnPhone(async () =>
+            {
+                var viewModel = new ImageAttachmentViewModel(Detail.Attachments[0]);
+                await viewModel.LoadData();
+                return viewModel.Image;
+            }));
+
+            foreach (var load in new[] { 1, 2 })
+            {
+                using var stream = await image.Stream(CancellationToken.None);
+                using var copy = new MemoryStream();
+                await stream.CopyToAsync(copy);
+                Assert.Equal(80, copy.Length);
+            }
+        }
+
+        [Fact]
+        public void TheHomePageNarrowerThanATileShowsItsTilesInOneColumn()
+        {
+            var page = TestApp.OnPhone(() => new HomePage());
+            var columns = TestApp.OnPhone(() =>
+            {
+                ((IVisualElementController)page).IsPlatformEnabled = true;
+                page.Layout(new Rectangle(0, 0, 100, 800));
+                return page.FindByName<Grid>("TilesGrid").ColumnDefinitions.Count;
+            });
+
+            Assert.Equal(1, columns);
         }
 
         private static void Show(Page page)

@@ -99,12 +99,14 @@ namespace Droid.Tests
             Phone.Current.Do("1 101");
             Phone.Current.Do("tab 3");
             Add("2", Save("fotka.png", Png(30, 20)), "fotka");
+            Add("1", Save("plan.PNG", Png(30, 20)), "plan");
 
             string screen = Phone.Current.Do("tap 1");
 
-            Assert.Contains("tabs: 1:<1 >  2:2 ", screen);
+            Assert.Contains("tabs: 1:<1 >  2:2   3:3 ", screen);
             Assert.Contains("snimek.png  80 B", screen);
             Assert.Contains("fotka.jpg", Phone.Current.Do("tab 2"));
+            Assert.Contains("plan.PNG", Phone.Current.Do("tab 3"));
         }
 
         [Fact]

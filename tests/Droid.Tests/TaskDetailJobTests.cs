@@ -1,5 +1,9 @@
 using System.Linq;
+using System.Threading.Tasks;
 using PhoneStandIn;
+using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
+using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
+using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Xunit;
 
 namespace Droid.Tests
@@ -46,6 +50,9 @@ namespace Droid.Tests
             Phone.Current.Do("tap 2");
 
             string page = Phone.Current.Do("1");
+            Phone.Current.Do("type 1 -");
+            Assert.Contains("Hodiny: Pole musí být decimální číslo", Phone.Current.Do("tap 4"));
+            Phone.Current.Do("1");
             Phone.Current.Do("type 1 2.5");
             Phone.Current.Do("type 3 Opraveno ve verzi 1.2");
             Phone.Current.Do("tap 4");
@@ -85,6 +92,19 @@ namespace Droid.Tests
             Assert.Contains("[10] Závažnost  Vysoká", detail);
             Assert.Contains("Datum oznámení  09.03.2027 9:30:00", detail);
             Assert.Contains("Datum oznámení  09.03.2027 9:30:00", savedAgain);
+        }
+
+        [Fact]
+        public async Task EditingATaskWithoutASeverityAsksForOne()
+        {
+            Start(null);
+            SignIn("vyvojar", "vyvojar123");
+            int? id = await new RequestManager().CreateRequest(new SimpleRequest { Project = new Project(1, "Mobilní aplikace"), Name = "Bez závažnosti", Category = new Category(11, "Chyba") }, null);
+            Phone.Current.Do("tap 1");
+            Phone.Current.Do("1 " + id);
+            Phone.Current.Do("tap 3");
+
+            Assert.Contains("\"Závažnos\" Toto pole je povinné", Phone.Current.Do("tap 1"));
         }
 
         [Fact]

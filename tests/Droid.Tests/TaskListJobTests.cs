@@ -72,6 +72,9 @@ namespace Droid.Tests
 
             Assert.Contains("Přepsat komunikaci se serverem", screen);
             Assert.DoesNotContain("Aplikace padá po přihlášení", screen);
+            Phone.Current.Do("tap 1");
+            Phone.Current.Do("pick 3 Vše");
+            Assert.Contains("[3] : [Vše v]  Projekt", Phone.Current.Do("tap 2"));
         }
 
         [Fact]

@@ -69,11 +69,17 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         #region Private methods
 
         /// <summary>
-        /// Unlike task creation, no validation runs here, so Hours must be empty or parse as a
-        /// decimal in the current culture or Decimal.Parse throws.
+        /// Hours must be empty or parse as a decimal in the current culture; otherwise an alert
+        /// says so and nothing is sent.
         /// </summary>
         public async void SaveCommand_Execute()
         {
+            if (!String.IsNullOrEmpty(Hours) && !Decimal.TryParse(Hours, out _))
+            {
+                await Application.Current.MainPage.DisplayAlert("Error".LocalizeResx(), "ChangeRequestState_Hours".LocalizeResx() + ": " + "AddTask_MustBeDecimal".LocalizeResx(), "Ok");
+                return;
+            }
+
             RequestManager manager = new RequestManager();
 
             using (ManagerAssistant assistant = new ManagerAssistant(this, manager, "ChangeRequestState_Uploading".LocalizeResx(), true, false, true))

@@ -111,9 +111,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             Name = request.Name;
             TermDate = request.TermDate;
             SelectedState = request.State;             
-            SelectedSeverity = request.Severity;
+            SelectedSeverity = request.Severity ?? defaultSeverity;
             // Missing references fall back to the default placeholder items, so the pickers never
-            // hold null and the save code can test ID against -1.
+            // hold null and the save code can test ID against -1 (severity against null).
             SelectedVersion = request.Version ?? defaultVersion;
             SelectedCategory = request.Category ?? defaultCategory;
             SelectedUserAssigned = request.UserAssigned ?? defaultUser;

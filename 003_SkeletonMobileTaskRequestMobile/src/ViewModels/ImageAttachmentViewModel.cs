@@ -46,13 +46,10 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         {
             if(attachment.File.Data != null)
             {
-                // The stream is created once and returned by every call of the factory, so a
-                // second read starts where the first one ended.
-                var stream = new MemoryStream(attachment.File.Data);
-
+                // Every call of the factory gets a new stream, so each load reads the whole image.
                 var imageSource = ImageSource.FromStream(() =>
                 {
-                    return stream;
+                    return new MemoryStream(attachment.File.Data);
                 });
 
                 Image = imageSource;

@@ -234,9 +234,10 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                         SetDefaultSelectedStates(false);
                         
                         // Setting ProjectSelectedIdItem triggers SelectedProjectChanged. If no
-                        // item matches, it becomes null and that handler does nothing.
+                        // item matches, it becomes null and that handler does nothing. A reload
+                        // keeps the filter's project, or "All" when it has none.
                         if(reloadData)
-                            ProjectSelectedIdItem = AllProjectIdItems.FirstOrDefault((item) => item.ID == currentProject.ID);
+                            ProjectSelectedIdItem = AllProjectIdItems.FirstOrDefault((item) => item.ID == (searchParameters.Project ?? allProject.ID));
                         else
                             ProjectSelectedIdItem = AllProjectIdItems.FirstOrDefault((item) => item.ID == (searchParameters.Project ?? UserManager.Instance.CurrentUser.UserProjectId));
                         
@@ -320,10 +321,10 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                     // new denormalized project
                     currentProject = DataManager.GetProjects().Where(a => a.ID == ProjectSelectedIdItem.ID).FirstOrDefault();
                     // get versions and categories of denormalized project
-                    Versions = currentProject.Versions?.ToList();
-                    // Versions and Categories insert their "All" entry in the setter, so a null
-                    // list from the project would fail there.
-                    Categories = currentProject.Categories?.ToList();
+                    Versions = currentProject.Versions?.ToList() ?? new List<Backend.Models.Searching.Version>();
+                    // Versions and Categories insert their "All" entry in the setter, so a project
+                    // without a list gets an empty one.
+                    Categories = currentProject.Categories?.ToList() ?? new List<Backend.Models.Searching.Category>();
 
                     // yield to update the UI
                     await Task.Yield();

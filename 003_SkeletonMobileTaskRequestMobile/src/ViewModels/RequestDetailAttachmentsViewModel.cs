@@ -76,10 +76,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             foreach (var item in Attachments)
             {
                 // Takes the text after the last dot; with no dot LastIndexOf gives -1, so idx is 0
-                // and the whole value is used. For "a.b.JPG" idx is 4 and the result is "JPG",
-                // which does not match because the check is case-sensitive.
+                // and the whole value is used. For "a.b.JPG" idx is 4 and the result is "jpg".
                 var idx = item.FileNameExtension.LastIndexOf('.') + 1;
-                var extension = item.FileNameExtension.Substring(idx);
+                var extension = item.FileNameExtension.Substring(idx).ToLowerInvariant();
                 if (extension == "jpg" || extension == "jpeg" || extension == "png")
                 {
                     imgDocuments.Add(item);

@@ -48,11 +48,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 
         public async void CompletationCommand_Execute()
         {
-            // The note passed in is changed in place before the save, so the caller's instance
-            // holds the new values even when the save fails.
-            Note note = this.noteObj;
-            note.Text = this.Note;
-            note.Hidden = this.IsHidden;
+            // The edit goes into a copy, so the caller's note keeps its values until the save
+            // succeeds.
+            Note note = new Note { Id = noteObj.Id, Date = noteObj.Date, User = noteObj.User, Text = this.Note, Hidden = this.IsHidden };
 
             RequestDetailManager requestManager = new RequestDetailManager();
 

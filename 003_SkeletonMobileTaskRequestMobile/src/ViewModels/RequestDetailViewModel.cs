@@ -136,13 +136,13 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             }) // Load request main data
             {
                 Request = await requestManager.GetRequest(requestId);
-                // Navigation back to the list does not stop this method, so the steps below still
-                // run after a missing request.
+                // A missing request leads back to the list, and nothing more is loaded for it.
                 if (Request == null)
                 {
                     //request not found
 
                     (Application.Current.MainPage as RootPage).GoToPage(new RequestListPage());
+                    return false;
                 }
                 //load authorizations
                 assistant.SetManager(AccessManager.Instance);

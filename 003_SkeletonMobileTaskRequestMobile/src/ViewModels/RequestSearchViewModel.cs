@@ -523,9 +523,10 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 
                         if (reloadData)
                         {
-                            // On refresh, the project already loaded is selected again by its ID,
-                            // so currentProject must have been set by an earlier load.
-                            ProjectSelectedIdItem = AllProjectIdItems.FirstOrDefault(item => item.ID == currentProject.ID);
+                            // On refresh, the project already loaded is selected again by its ID;
+                            // with none loaded yet, nothing is selected, as on a first load
+                            // without a match.
+                            ProjectSelectedIdItem = AllProjectIdItems.FirstOrDefault(item => item.ID == currentProject?.ID);
                         }
                         else
                         {

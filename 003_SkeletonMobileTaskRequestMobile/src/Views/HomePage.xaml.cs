@@ -24,6 +24,12 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
 			InitializeComponent();
 		    viewModel = new HomeViewModel();
 		    BindingContext = viewModel;
+		    // Tiles built before the access check ended are built again without the removed item.
+		    viewModel.PropertyChanged += (sender, e) =>
+		    {
+		        if (e.PropertyName == nameof(HomeViewModel.MenuItems) && Width > 0)
+		            GenerateView(Width, Height, Width > Height ? OrientationMode.Landscape : OrientationMode.Portrait);
+		    };
 		    Title = "ApplicationName".LocalizeResx();
 		}
 	    
@@ -53,10 +59,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
 	    
 		private void GenerateTiles(double width, bool portrait)
 		{
-		    // Integer division: columns is how many MinDimension-wide tiles fit, capped at 4 in
-		    // portrait and 6 in landscape. A width narrower than MinDimension gives 0 columns and
-		    // the division below fails.
-		    int columns = (int)width / viewModel.MinDimension;
+		    // Integer division: columns is how many MinDimension-wide tiles fit, at least 1, capped
+		    // at 4 in portrait and 6 in landscape.
+		    int columns = Math.Max(1, (int)width / viewModel.MinDimension);
             if (portrait && columns > 4)
 		        columns = 4;
 		    else if (!portrait && columns > 6)
