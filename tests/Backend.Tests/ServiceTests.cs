@@ -8,6 +8,7 @@ using Skeleton.Mobile.Framework.Data.Configuration;
 using Skeleton.Mobile.Framework.Data.Models.Exceptions;
 using Skeleton.Mobile.Framework.Data.WebRepositories.WebService;
 using Skeleton.Mobile.Framework.Error.Log;
+using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
@@ -90,6 +91,15 @@ namespace Backend.Tests
             var project = await projects.LoadProject(1);
             Assert.Equal(new[] { "Chyba", "Nová funkce", "Dotaz" }, project.Categories.Select(c => c.DisplayName));
             Assert.Equal(new[] { "Jan Novák", "Petra Svobodová" }, project.Users.Select(u => u.DisplayName));
+            DataManager.Projects.RemoveAll(cached => cached.Data.ID == 2);
+            Assert.NotEmpty((await projects.LoadProject(2)).Categories);
+            using (var repository = new ProjectWebRepository())
+            {
+                // Two downloads overlapping on one client each get their own reply.
+                var categories = await Task.WhenAll(repository.DownloadCategories(1, UserManager.Instance.CurrentUser.IdLogin), repository.DownloadCategories(2, UserManager.Instance.CurrentUser.IdLogin));
+                Assert.Equal(project.Categories.Select(c => c.ID), categories[0].Select(c => c.ID));
+                Assert.NotEqual(categories[0].Select(c => c.ID), categories[1].Select(c => c.ID));
+            }
             Assert.Equal(11, (await projects.LoadStates()).Count);
             Assert.Contains(await projects.LoadSeverity(), s => s.ID == "A");
 

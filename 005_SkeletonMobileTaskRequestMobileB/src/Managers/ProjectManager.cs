@@ -67,10 +67,11 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
 				var projectCache = DataManager.Projects.FirstOrDefault(item => item.Data.ID == projectId);
 				if (projectCache == null || reloadData == true || !(DataManager.ProjectLoaded(projectId)))
 				{
-					// Getting the project details from the server
-					var project = projectCache.Data;
+					// Getting the project details from the server; a project that is not cached
+					// is loaded by its id.
+					var project = projectCache?.Data ?? new Project(projectId, null);
 					var idLogin = UserManager.Instance.CurrentUser.IdLogin;
-					var repository = new ProjectWebRepository();
+					using var repository = new ProjectWebRepository();
 					// The four lists are downloaded one after another; if any download fails, the
 					// lists fetched before it stay set on the cached project.
 					project.Categories = await repository.DownloadCategories(project.ID, idLogin);
@@ -78,8 +79,10 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
 					project.Users = await repository.DownloadUsers(project.ID, idLogin);
 					project.Versions = await repository.DownloadVersions(project.ID, idLogin);
 
-					// The project is written back to its own cache slot, found by its id.
-					DataManager.Projects[DataManager.Projects.FindIndex(item => item.Data.ID == projectCache.Data.ID)].Data = project;
+					// The project is written back to its own cache slot, found by its id; one that
+					// was not cached is only returned.
+					if (projectCache != null)
+						DataManager.Projects[DataManager.Projects.FindIndex(item => item.Data.ID == projectCache.Data.ID)].Data = project;
 
 					return project;
 				}
@@ -108,7 +111,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
 				if (DataManager.Severities == null || reloadData == true)
 				{
 					// Getting the severities from the server
-					var severities = await new ProjectWebRepository().DownloadSeverities(UserManager.Instance.CurrentUser.IdLogin);
+					using var repository = new ProjectWebRepository();
+					var severities = await repository.DownloadSeverities(UserManager.Instance.CurrentUser.IdLogin);
 					DataManager.Severities = new List<Cache<Severity>>();
 					foreach (var item in severities)
 					{
@@ -142,7 +146,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
 				if (DataManager.States == null || reloadData == true)
 				{
 					// Getting the states from the server
-					var states = await new ProjectWebRepository().DownloadRequestStates(UserManager.Instance.CurrentUser.IdLogin);
+					using var repository = new ProjectWebRepository();
+					var states = await repository.DownloadRequestStates(UserManager.Instance.CurrentUser.IdLogin);
 					DataManager.States = new List<Cache<State>>();
 					foreach (var item in states)
 					{

@@ -219,9 +219,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
         /// <returns>Change result.</returns>
         public async Task<bool> ChangeRequestState(RequestStateChange changeData)
         {
-            // Unlike the other methods, this repository is not in a using block and is never
-            // disposed here.
-            var _repository = new RequestStateWebRepository();
+            // Disposed when the method returns, as in the other methods.
+            using var _repository = new RequestStateWebRepository();
             // False covers both a refused change and a handled exception.
             var result = false;
 

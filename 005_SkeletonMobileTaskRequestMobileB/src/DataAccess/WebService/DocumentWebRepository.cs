@@ -36,6 +36,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             {
                 // Unsubscribing first keeps handlers from piling up on the shared service, so a
                 // later EntityDocumentAll call does not complete this task a second time.
+                // Each call passes its own source as the user state, so a completion of another
+                // call on this client is left to that call's handler.
+                if (data.UserState != source) return;
                 service.EntityDocumentAllCompleted -= completeDelegate;
 
                 Exception ex;
@@ -62,7 +65,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                 ID_Login = idLogin,
                 ID_Object = idObject,
                 ID_EntityType = entityType
-            });
+            }, source);
 
             // Completes only when the event fires; an error or cancellation reaches the caller as
             // the exception built by CheckWebServiceResult.
@@ -82,6 +85,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<DocumentDetailCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) =>
             {
+                if (data.UserState != source) return;
                 service.DocumentDetailCompleted -= completeDelegate;
 
                 Exception ex;
@@ -105,7 +109,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             {
                 ID = idDocument,
                 ID_Login = idLogin
-            });
+            }, source);
 
             return await source.Task;
         }
@@ -125,6 +129,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<EntityDocumentNewCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) =>
             {
+                if (data.UserState != source) return;
                 service.EntityDocumentNewCompleted -= completeDelegate;
 
                 Exception ex;
@@ -150,7 +155,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                 ID_Object = idObject,
                 ID_Role = document.Hidden ? "TR_Developer" : null,
                 ID_EntityType = entityType
-            });
+            }, source);
 
             return await source.Task;
         }
@@ -168,6 +173,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<AsyncCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) =>
             {
+                if (data.UserState != source) return;
                 service.EntityDocumentDelCompleted -= completeDelegate;
 
                 Exception ex;
@@ -188,7 +194,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             {
                 ID = id,
                 ID_Login = idLogin
-            });
+            }, source);
 
             await source.Task;
         }

@@ -22,6 +22,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                 // Unsubscribe first so this handler runs once per call; otherwise a later
                 // completion on the shared service would reach this handler and set an already
                 // completed source, which throws.
+                // Each call passes its own source as the user state, so a completion of another
+                // call on this client is left to that call's handler.
+                if (data.UserState != source) return;
                 service.EntityLogAllCompleted -= completeDelegate;
                 var exception = validations.CheckWebServiceResult(data.Error, data.Cancelled);
                 if (exception == null)
@@ -41,7 +44,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             service.EntityLogAllCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(Framework.Error.Log.ErrorTypes.Info, $"Object ID - {idObject} EntityType - {entityType}", string.Empty, "EntityLogAll - Begin");
-            service.EntityLogAllAsync(new EntityLogAllInput() { ID_Login = idLogin, ID_EntityType = entityType, ID_Object = idObject });
+            service.EntityLogAllAsync(new EntityLogAllInput() { ID_Login = idLogin, ID_EntityType = entityType, ID_Object = idObject }, source);
 
             // Completes only when the handler sets a result or exception; if the completion event
             // never fires, this waits forever.

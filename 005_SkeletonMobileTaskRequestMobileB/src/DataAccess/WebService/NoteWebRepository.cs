@@ -26,6 +26,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                     // the same event type (from another call on this shared service) is not routed
                     // into a task that has already been completed, which would throw on the second
                     // SetResult.
+                    // Each call passes its own source as the user state, so a completion of another
+                    // call on this client is left to that call's handler.
+                    if (data.UserState != source) return;
                     service.EntityNoteAllCompleted -= completeDelegate;
 
                     var dataValidation = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -57,7 +60,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                         ID_Object = idObject,
                         ID_Login = idLogin,
                         ID_EntityType = entityType
-                    }
+                    }, source
                 );
 
             // Completes only when the completed event fires; there is no timeout, so a service
@@ -71,6 +74,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<EntityNoteDetailCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) =>
             {
+                if (data.UserState != source) return;
                 service.EntityNoteDetailCompleted -= completeDelegate;
 
                 var dataValidation = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -103,7 +107,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                     {
                         ID = idNote,
                         ID_Login = idLogin
-                    }
+                    }, source
                 );
 
             return await source.Task;
@@ -115,6 +119,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<EntityNoteNewCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) => 
                 {
+                    if (data.UserState != source) return;
                     service.EntityNoteNewCompleted -= completeDelegate;
 
                     var dataValidation = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -146,7 +151,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                         ID_Object = idObject,
                         ID_Role = isHidden ? "TR_Developer" : null,
                         Note = text
-                    }
+                    }, source
                 );
 
             return await source.Task;
@@ -159,6 +164,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<EntityNoteEditCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) =>
                 {
+                    if (data.UserState != source) return;
                     service.EntityNoteEditCompleted -= completeDelegate;
 
                     var dataValidation = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -185,7 +191,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                         ID_Login = idLogin,
                         ID_Role = isHidden ? "TR_Developer" : null, 
                         Note = text
-                    }
+                    }, source
                 );
 
             await source.Task;
@@ -198,6 +204,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<System.ComponentModel.AsyncCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) =>
                 {
+                    if (data.UserState != source) return;
                     service.EntityNoteDelCompleted -= completeDelegate;
 
                     var dataValidation = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -222,7 +229,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             {
                 ID = idNote,
                 ID_Login = idLogin
-            }
+            }, source
                 );
 
             await source.Task;

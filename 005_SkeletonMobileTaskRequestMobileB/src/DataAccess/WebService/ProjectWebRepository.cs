@@ -30,6 +30,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
                 // Unsubscribes first, because the service event is shared by every call on this
                 // client. A handler left attached would also run when a later call completes, and
                 // would try to set a result on a task that is already finished.
+                // Each call passes its own source as the user state, so a completion of another
+                // call on this client is left to that call's handler.
+                if (data.UserState != source) return;
                 service.ProjectAllUserCompleted -= completeDelegate;
 
                 // A null result means the call succeeded. Any other value is the exception that
@@ -60,7 +63,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             service.ProjectAllUserCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(ErrorTypes.Information, $"ProjectAllUser - Begin", false);
-            service.ProjectAllUserAsync(new ProjectAllUserInput() { ID_Login = idLogin });
+            service.ProjectAllUserAsync(new ProjectAllUserInput() { ID_Login = idLogin }, source);
 
             // Completes only when the handler above sets a result or an exception. Nothing here
             // limits how long this waits.
@@ -81,6 +84,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             completeDelegate = async delegate (object sender, CategoryAllProjectCompletedEventArgs data)
             {
                 // Detached before anything else for the same reason as in DownloadProjects.
+                if (data.UserState != source) return;
                 service.CategoryAllProjectCompleted -= completeDelegate;
 
                 var res = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -104,7 +108,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             // The Begin record includes the project ID, so it can be matched with the Count record
             // logged when the call ends.
             await ErrorLog.Instance.AddRecord(ErrorTypes.Information, $"Project ID - {idProject}", string.Empty, "CategoryAllProject - Begin");
-            service.CategoryAllProjectAsync(new CategoryAllProjectInput() { ID_Project = idProject, ID_Login = idLogin });
+            service.CategoryAllProjectAsync(new CategoryAllProjectInput() { ID_Project = idProject, ID_Login = idLogin }, source);
 
             return await source.Task;
         }
@@ -122,6 +126,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             completeDelegate = async delegate (object sender, ProjectUserAllCompletedEventArgs data)
             {
                 // Detached first so this handler completes only its own task.
+                if (data.UserState != source) return;
                 service.ProjectUserAllCompleted -= completeDelegate;
 
                 var res = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -142,7 +147,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             service.ProjectUserAllCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(ErrorTypes.Information, $"Project ID - {idProject}", string.Empty, "ProjectUserAll - Begin");
-            service.ProjectUserAllAsync(new ProjectUserAllInput() { ID_Project = idProject, ID_Login = idLogin });
+            service.ProjectUserAllAsync(new ProjectUserAllInput() { ID_Project = idProject, ID_Login = idLogin }, source);
 
             return await source.Task;
         }
@@ -162,6 +167,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             completeDelegate = async delegate (object sender, SourceAllProjectCompletedEventArgs data)
             {
                 // Detached first so this handler completes only its own task.
+                if (data.UserState != source) return;
                 service.SourceAllProjectCompleted -= completeDelegate;
 
                 var res = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -182,7 +188,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             service.SourceAllProjectCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(ErrorTypes.Information, $"Project ID - {idProject}", string.Empty, "SourceAllProject - Begin");
-            service.SourceAllProjectAsync(new SourceAllProjectInput() { ID_Project = idProject, ID_Login = idLogin });
+            service.SourceAllProjectAsync(new SourceAllProjectInput() { ID_Project = idProject, ID_Login = idLogin }, source);
 
             return await source.Task;
         }
@@ -201,6 +207,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             completeDelegate = async delegate (object sender, VersionAllProjectCompletedEventArgs data)
             {
                 // Detached first so this handler completes only its own task.
+                if (data.UserState != source) return;
                 service.VersionAllProjectCompleted -= completeDelegate;
 
                 var res = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -221,7 +228,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             service.VersionAllProjectCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(ErrorTypes.Information, $"Project ID - {idProject}", string.Empty, "VersionAllProject - Begin");
-            service.VersionAllProjectAsync(new VersionAllProjectInput() { ID_Project = idProject, ID_Login = idLogin });
+            service.VersionAllProjectAsync(new VersionAllProjectInput() { ID_Project = idProject, ID_Login = idLogin }, source);
 
             return await source.Task;
         }
@@ -239,6 +246,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             completeDelegate = async delegate (object sender, SeverityAllCompletedEventArgs data)
             {
                 // Detached first so this handler completes only its own task.
+                if (data.UserState != source) return;
                 service.SeverityAllCompleted -= completeDelegate;
 
                 var res = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -261,7 +269,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             service.SeverityAllCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(ErrorTypes.Information, $"SeverityAll - Begin", false);
-            service.SeverityAllAsync(new SeverityAllInput() { ID_Login = idLogin });
+            service.SeverityAllAsync(new SeverityAllInput() { ID_Login = idLogin }, source);
 
             return await source.Task;
         }
@@ -279,6 +287,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             completeDelegate = async delegate (object sender, RequestStateAllCompletedEventArgs data)
             {
                 // Detached first so this handler completes only its own task.
+                if (data.UserState != source) return;
                 service.RequestStateAllCompleted -= completeDelegate;
 
                 var res = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -301,7 +310,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
             service.RequestStateAllCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(ErrorTypes.Information, $"RequestStateAll - Begin", false);
-            service.RequestStateAllAsync(new RequestStateAllInput() { ID_Login = idLogin });
+            service.RequestStateAllAsync(new RequestStateAllInput() { ID_Login = idLogin }, source);
 
             return await source.Task;
         }

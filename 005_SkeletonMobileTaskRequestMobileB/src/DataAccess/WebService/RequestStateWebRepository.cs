@@ -23,6 +23,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			{
 				// Unsubscribes first so this handler runs once, and a later call on the shared
 				// service cannot complete a task that already finished.
+				// Each call passes its own source as the user state, so a completion of another
+				// call on this client is left to that call's handler.
+				if (data.UserState != source) return;
 				service.RequestStateAllRequestCompleted -= completeDelegate;
 				Exception validationEx = validations.CheckWebServiceResult(data.Error, data.Cancelled);
 				if (validationEx == null)
@@ -42,7 +45,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			{
 				ID_Login = idLogin,
 				ID_Request = idRequest
-			});
+			}, source);
 			// If the Completed event never fires, this await never returns.
 			return await source.Task;
 		}
@@ -52,6 +55,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			EventHandler<RequestStateTreeDetailCompletedEventArgs> completeDelegate = null;
 			completeDelegate = async delegate (object sender, RequestStateTreeDetailCompletedEventArgs data)
 			{
+				if (data.UserState != source) return;
 				service.RequestStateTreeDetailCompleted -= completeDelegate;
 				Exception validationEx = validations.CheckWebServiceResult(data.Error, data.Cancelled);
 				if (validationEx == null)
@@ -71,7 +75,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 				ID = idState,
 				ID_Request = idRequest,
 				ID_Login = idLogin
-			});
+			}, source);
 			return await source.Task;
 		}
 		public async Task<bool> ChangeRequestState(RequestStateChange changeData, Guid idLogin)
@@ -80,6 +84,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			EventHandler<RequestEditRequestStateCompletedEventArgs> completeDelegate = null;
 			completeDelegate = async delegate (object sender, RequestEditRequestStateCompletedEventArgs data)
 			{
+				if (data.UserState != source) return;
 				service.RequestEditRequestStateCompleted -= completeDelegate;
 				Exception validationEx = validations.CheckWebServiceResult(data.Error, data.Cancelled);
 				if (validationEx == null)
@@ -104,7 +109,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 				Note = changeData.Note,
 				Hours = changeData.Hours,
 				ID_RoleNote = changeData.IsHidden ? "TR_Developer" : null
-			});
+			}, source);
 			return await source.Task;
 		}
 		private List<State> LoadAllRequestStates(RequestStateAllRequestOutput[] result)
@@ -128,8 +133,12 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 		}
 		private RequestStateChangeInfo LoadPossibleRequestStates(RequestStateTreeDetailOutput[] result)
 		{
-			// Only the first row is read, so an empty result throws here, inside the completed
-			// handler, and the returned task is never completed.
+			// Only the first row is read; an empty result gives no change info (null), as callers
+			// expect when the service has none.
+			if (result.Length == 0)
+			{
+				return null;
+			}
 			return new RequestStateChangeInfo
 			{
 				IsHours = (result[0].IsHours ?? false),

@@ -33,6 +33,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			// follows the same pattern.
 			completeDelegate = async (sender, data) =>
 				{
+					// Each call passes its own source as the user state, so a completion of another
+					// call on this client is left to that call's handler.
+					if (data.UserState != source) return;
 					service.RequestEditCompleted -= completeDelegate;
 
 					// A non-null result means the call failed or was cancelled; it is passed to
@@ -59,7 +62,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			await ErrorLog.Instance.AddRecord(ErrorTypes.Information, string.Format("Request ID - {0}", request.ID),
 																	  string.Empty, "RequestEdit - Begin");
 
-			service.RequestEditAsync(CreateRequestEditInput(request, idLogin));
+			service.RequestEditAsync(CreateRequestEditInput(request, idLogin), source);
 
 			// Completes only when the handler sets a result or an exception; if the completed
 			// event never fires, this await never returns.
@@ -74,6 +77,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 
 			completeDelegate = async (sender, data) =>
 				{
+					if (data.UserState != source) return;
 					service.RequestAllMyWorkCompleted -= completeDelegate;
 
 					var ex = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -99,7 +103,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 
 			await ErrorLog.Instance.AddRecord(ErrorTypes.Information, "SearchMyRequests - Begin", false);
 
-			service.RequestAllMyWorkAsync(CreateRequestAllMyWorkInput(request, states, text, idLogin, idUser));
+			service.RequestAllMyWorkAsync(CreateRequestAllMyWorkInput(request, states, text, idLogin, idUser), source);
 
 			return await source.Task;
 		}
@@ -112,6 +116,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 
 			completeDelegate = async (sender, data) =>
 				{
+					if (data.UserState != source) return;
 					service.RequestNewCompleted -= completeDelegate;
 
 					var ex = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -145,7 +150,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			await ErrorLog.Instance.AddRecord(ErrorTypes.Information, "Name - " + request.Name,
 																	  string.Empty, "RequestNew - Begin");
 
-			service.RequestNewAsync(CreateRequestNewInput(request, idLogin, note));
+			service.RequestNewAsync(CreateRequestNewInput(request, idLogin, note), source);
 
 			return await source.Task;
 		}
@@ -158,6 +163,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 
 			completeDelegate = async (sender, data) =>
 				{
+					if (data.UserState != source) return;
 					service.RequestAllCompleted -= completeDelegate;
 
 					var ex = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -183,7 +189,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 
 			await ErrorLog.Instance.AddRecord(ErrorTypes.Information, string.Empty, "RequestAll - Begin", false);
 
-			service.RequestAllAsync(CreateRequestAllInput(parameters, states, text, idLogin));
+			service.RequestAllAsync(CreateRequestAllInput(parameters, states, text, idLogin), source);
 
 			return await source.Task;
 		}
@@ -199,6 +205,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 
 			completeDelegate = async (sender, data) =>
 				{
+					if (data.UserState != source) return;
 					service.RequestDetailCompleted -= completeDelegate;
 
 					var ex = validations.CheckWebServiceResult(data.Error, data.Cancelled);
@@ -236,7 +243,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 										{
 											ID = idRequest,
 											ID_Login = idLogin
-										});
+										}, source);
 
 			return await source.Task;
 		}

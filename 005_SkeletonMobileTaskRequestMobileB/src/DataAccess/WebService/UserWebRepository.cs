@@ -44,6 +44,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             EventHandler<MemberDetailLoginCompletedEventArgs> completeDelegate = null;
             completeDelegate = async (sender, data) =>
             {
+                // Each call passes its own source as the user state, so a completion of another
+                // call on this client is left to that call's handler.
+                if (data.UserState != source) return;
                 service.MemberDetailLoginCompleted -= completeDelegate;
                 var exception = validations.CheckWebServiceResult(data.Error, data.Cancelled);
                 if (exception == null)
@@ -59,7 +62,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             service.MemberDetailLoginCompleted += completeDelegate;
 
             await ErrorLog.Instance.AddRecord(ErrorTypes.Info, string.Empty, string.Empty, "MemberDetailLogin - Begin");
-            service.MemberDetailLoginAsync(new MemberDetailLoginInput { ID_Login = idLogin });
+            service.MemberDetailLoginAsync(new MemberDetailLoginInput { ID_Login = idLogin }, source);
 
             return await source.Task;
         }
