@@ -55,6 +55,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Droid.DependencyServices
                 Directory.CreateDirectory(directoryPath);
             }
 
+            // The semaphore covers the choice of a free name as well as the write, so two saves of
+            // one name get two files.
+            await semaphore.WaitAsync();
             string filePath = Path.Combine(directoryPath, $"{name}.{extension}");
             bool exists = File.Exists(filePath);
             int i = 0;
@@ -68,8 +71,6 @@ namespace Skeleton.Mobile.TaskRequestMobile.Droid.DependencyServices
                 exists = File.Exists(filePath);
             }
 
-            // The semaphore only covers the write, not the choice of a free name above.
-            await semaphore.WaitAsync();
             try
             {
                 using (var writer = File.OpenWrite(filePath))
