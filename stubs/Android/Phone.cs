@@ -149,8 +149,8 @@ namespace PhoneStandIn
         }
 
         /// <summary>Waits until the UI thread has nothing to do, no animation runs, no async handler the UI started
-        /// is still running (or the running ones wait for the user: no web request out and the UI quiet for half a
-        /// second, as while a page that reports back to its opener is shown) and nothing on the screen says it is
+        /// is still running (or the running ones wait for the user: no web request out, and neither the UI nor an
+        /// answer for half a second, as while a page that reports back to its opener is shown) and nothing on the screen says it is
         /// working; or until the phone asks a question.</summary>
         public bool WaitIdle(int timeoutMilliseconds = 30000)
         {
@@ -557,6 +557,8 @@ namespace PhoneStandIn
                 }
                 else if (e.Key.EndsWith(".Stop"))
                 {
+                    // The app's quiet time starts when the answer is in, not when the request went out.
+                    Interlocked.Exchange(ref phone.lastWork, System.Environment.TickCount64);
                     Interlocked.Decrement(ref phone.requests);
                 }
             }
