@@ -157,18 +157,17 @@ namespace App.Tests
             var page = TestApp.OnPhone(() => new HomePage());
             var columns = TestApp.OnPhone(() =>
             {
-                ((IVisualElementController)page).IsPlatformEnabled = true;
-                page.Layout(new Rectangle(0, 0, 100, 800));
+                Show(page, 100);
                 return page.FindByName<Grid>("TilesGrid").ColumnDefinitions.Count;
             });
 
             Assert.Equal(1, columns);
         }
 
-        private static void Show(Page page)
+        private static void Show(Page page, double width = 400)
         {
             ((IVisualElementController)page).IsPlatformEnabled = true;
-            page.Layout(new Rectangle(0, 0, 400, 800));
+            page.Layout(new Rectangle(0, 0, width, 800));
             page.SendAppearing();
         }
 
