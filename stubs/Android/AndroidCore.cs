@@ -1,5 +1,5 @@
 // Stand-in for Android: the Android.OS, Net, Database, Content, App, Provider, Support.V4.Content, Webkit, Widget
-// and Manifest members that 002 and 004 call. What the phone itself does behind them (its folders, its camera,
+// and Manifest members that Device.Droid and TaskRequestMobile.Droid call. What the phone itself does behind them (its folders, its camera,
 // gallery, file picker, viewer and media store) is in Phone.cs.
 using System;
 using System.Collections.Generic;

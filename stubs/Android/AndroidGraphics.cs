@@ -1,4 +1,4 @@
-// Stand-in for Android: the Android.Graphics and Android.Media members that 002 calls, with the image work handed
+// Stand-in for Android: the Android.Graphics and Android.Media members that Device.Droid calls, with the image work handed
 // to SkiaSharp (decoding goes through SKCodec so that bad data gives null, as BitmapFactory does).
 using System;
 using System.IO;
@@ -202,7 +202,7 @@ namespace Android.Media
         Normal = 1,
     }
 
-    /// <summary>Reads the EXIF orientation (the only tag 002 asks for).</summary>
+    /// <summary>Reads the EXIF orientation (the only tag Device.Droid asks for).</summary>
     public class ExifInterface : Java.Lang.Object
     {
         public const string TagOrientation = "Orientation";

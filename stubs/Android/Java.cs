@@ -1,4 +1,4 @@
-// Stand-in for Android: the Java.Lang, Java.IO, Java.Text and Java.Util members that 002 and 004 call,
+// Stand-in for Android: the Java.Lang, Java.IO, Java.Text and Java.Util members that Device.Droid and TaskRequestMobile.Droid call,
 // and Android.Runtime's ResourceIdManager, done with System.IO on the stand-in phone's folders.
 using System;
 using System.IO;

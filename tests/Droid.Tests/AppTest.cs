@@ -12,7 +12,7 @@ using TaskRequestService;
 namespace Droid.Tests
 {
     /// <summary>
-    /// The app started by the stand-in phone's launcher through 004's MainActivity, against the
+    /// The app started by the stand-in phone's launcher through TaskRequestMobile.Droid's MainActivity, against the
     /// replacement task service, each time on a phone with empty storage.
     /// </summary>
     public abstract class AppTest : IDisposable

@@ -14,7 +14,7 @@ using Device = Skeleton.Mobile.Framework.Device.Device;
 namespace Droid.Tests
 {
     /// <summary>
-    /// 002's PictureManager on the stand-in phone, set up by 002's AndroidDevice for an activity
+    /// Device.Droid's PictureManager on the stand-in phone, set up by its AndroidDevice for an activity
     /// that forwards its results as the app's MainActivity does.
     /// </summary>
     public class PictureManagerTests

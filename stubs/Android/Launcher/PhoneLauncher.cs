@@ -1,4 +1,4 @@
-// Stand-in for the phone's launcher: compiled into the app's project (004), it starts the stand-in phone in the
+// Stand-in for the phone's launcher: compiled into the app's project (TaskRequestMobile.Droid), it starts the stand-in phone in the
 // terminal, which launches the app's MainLauncher activity. Option: --data VALUE, the launching intent's "data"
 // extra (a deep link).
 internal static class PhoneLauncher
