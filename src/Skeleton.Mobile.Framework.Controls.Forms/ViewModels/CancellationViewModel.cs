@@ -44,7 +44,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
 
         public virtual void Cancel()
         {
-            ErrorLog.Instance.AddRecord(Error.Log.ErrorTypes.Debug,
+            ErrorLog.Instance.AddRecord(ErrorTypes.Debug,
                 $"this.cancelTokenSource != null = {cancelTokenSource != null}",
                 "CancellationViewModel.Cancel() called", false);
 
@@ -69,7 +69,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
 
         public async Task CheckAndRefreshCanceledOperations()
         {
-            ErrorLog.Instance.StartAddRecord(Error.Log.ErrorTypes.Debug,
+            ErrorLog.Instance.StartAddRecord(ErrorTypes.Debug,
                 $"loadingTaskWasCanceled-{loadingTaskWasCanceled}",
                 "CheckAndRefreshCanceledOperations() called", false);
 
@@ -111,7 +111,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
 
         private void InitCancelTokenSource()
         {
-            ErrorLog.Instance.AddRecord(Error.Log.ErrorTypes.Debug,
+            ErrorLog.Instance.AddRecord(ErrorTypes.Debug,
                 "CancellationViewModel.InitCancelTokenSource() called", false);
             cancelTokenSource = new CancellationTokenSource();
         }

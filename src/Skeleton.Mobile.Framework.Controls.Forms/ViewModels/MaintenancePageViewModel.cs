@@ -154,7 +154,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
             // Records are separated by "\r_\n". The piece after the final separator is dropped,
             // then the order is reversed. Example: "a\r_\nb\r_\n" splits to a, b, "", which
             // becomes [b, a]; an empty string leaves an empty list.
-            var entries = new List<string>((await ErrorLog.Instance.LoadLastRecords(LogEntriesAmount)).Split(new string[] { "\r_\n" }, System.StringSplitOptions.None));
+            var entries = new List<string>((await ErrorLog.Instance.LoadLastRecords(LogEntriesAmount)).Split(new string[] { "\r_\n" }, StringSplitOptions.None));
             entries.RemoveAt(entries.Count - 1);
             entries.Reverse();
             LogEntries = entries;
