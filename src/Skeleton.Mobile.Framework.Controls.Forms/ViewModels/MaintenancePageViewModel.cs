@@ -205,11 +205,11 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ViewModels
         /// Writes the selected ID only when it differs and reports whether the configuration
         /// changed.
         /// </summary>
-        private bool ChangeService(WebServiceModel sender, WebServiceConfiguration e)
+        private bool ChangeService(WebServiceModel service, WebServiceConfiguration configuration)
         {
-            if(e.SelectedWebServiceID != sender.ID)
+            if(configuration.SelectedWebServiceID != service.ID)
             {
-                e.SelectedWebServiceID = sender.ID;
+                configuration.SelectedWebServiceID = service.ID;
                 return true;
             }
 
