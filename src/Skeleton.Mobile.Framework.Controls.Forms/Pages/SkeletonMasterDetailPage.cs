@@ -54,9 +54,9 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.Pages
                 return base.OnBackButtonPressed();
             }
 
-            if(Detail is NavigationPage)
+            if(Detail is NavigationPage navigationPage)
             {
-                if(CurrentPageIsHomePage((Detail as NavigationPage).CurrentPage, HomePageType))
+                if(CurrentPageIsHomePage(navigationPage.CurrentPage, HomePageType))
                 {
                     // Outside UWP, the main page is replaced with an empty page before default
                     // back handling runs.
@@ -67,7 +67,7 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.Pages
 
                     return base.OnBackButtonPressed();
                 }
-                if((Detail as NavigationPage).Navigation.NavigationStack.Count > 1)
+                if(navigationPage.Navigation.NavigationStack.Count > 1)
                 {
                     return base.OnBackButtonPressed();
                 }

@@ -124,9 +124,9 @@ namespace Skeleton.Mobile.Framework.Controls.Forms.ProgressIndication
             }
 
             // currentViewModel is replaced only by another BackgroundViewModel.
-            if(BindingContext is BackgroundViewModel)
+            if(BindingContext is BackgroundViewModel viewModel)
             {
-                currentViewModel = BindingContext as BackgroundViewModel;
+                currentViewModel = viewModel;
                 currentViewModel.PropertyChanged += ViewModel_PropertyChanged;
                 propertyChangedRegistred = true;
             }
