@@ -65,9 +65,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
 
             // Decode bitmap with inSampleSize set
             options.InJustDecodeBounds = false;
-            var bitmap = BitmapFactory.DecodeFile(path, options);
-
-            return bitmap;
+            return BitmapFactory.DecodeFile(path, options);
         }
 
         public static Bitmap DecodeSampledBitmapFromResources(Android.Content.Res.Resources res, int resId, int reqWidth, int reqHeight)
@@ -84,9 +82,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
 
             // Decode bitmap with inSampleSize set
             options.InJustDecodeBounds = false;
-            var bitmap = BitmapFactory.DecodeResource(res, resId, options);
-
-            return bitmap;
+            return BitmapFactory.DecodeResource(res, resId, options);
         }
 
         public static Bitmap DecodeSampledBitmapFromFile(FileDescriptor fileDescriptor, int reqWidth, int reqHeight)
@@ -105,9 +101,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
 
             // Decode bitmap with inSampleSize set
             options.InJustDecodeBounds = false;
-            Bitmap bitmap = BitmapFactory.DecodeFileDescriptor(fileDescriptor, new Rect(0, 0, 0, 0), options);
-
-            return bitmap;
+            return BitmapFactory.DecodeFileDescriptor(fileDescriptor, new Rect(0, 0, 0, 0), options);
         }
     }
 }

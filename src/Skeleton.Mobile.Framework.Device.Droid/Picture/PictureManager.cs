@@ -295,7 +295,6 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
 
         private byte[] PerformResize(Bitmap unscaled, float rotation, int width, int height, AbsPictureManager.ScalingLogic scalingLogic, int compressionQuality, AbsPictureManager.PictureFormat pictureFormat)
         {
-            byte[] output;
             var picture = PhotoTools.CreateScaledBitmap(unscaled, width, height, scalingLogic, rotation);
 
             using (var stream = new MemoryStream())
@@ -312,10 +311,8 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
                         break;
                 }
 
-                output = stream.ToArray();
+                return stream.ToArray();
             }
-
-            return output;
         }
 
         /// <summary>
@@ -345,8 +342,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
                 if (requestCode == requestImageGallery && resultCode == Result.Ok)
                 {
                     // data.Data may be null if the picker returns no Uri.
-                    var uri = data.Data;
-                    taskCompleted.SetResult(uri);
+                    taskCompleted.SetResult(data.Data);
                 }
                 else
                 {
