@@ -369,9 +369,9 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
 
             // The _data column gives a filesystem path for MediaStore items; other providers may
             // return null.
-            string[] selectedImagePath = { MediaStore.MediaColumns.Data };
+            string[] pathColumn = { MediaStore.MediaColumns.Data };
 
-            using (ICursor cursor = context.ContentResolver.Query(uri, selectedImagePath, null, null, null))
+            using (ICursor cursor = context.ContentResolver.Query(uri, pathColumn, null, null, null))
             {
                 if (cursor == null) return resultPath;
 
