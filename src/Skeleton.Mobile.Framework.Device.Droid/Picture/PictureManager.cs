@@ -112,7 +112,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
                     else
                     {
                         cameraIntent.SetFlags(ActivityFlags.GrantReadUriPermission);
-                        cameraIntent.PutExtra(MediaStore.ExtraOutput, Android.Support.V4.Content.FileProvider.GetUriForFile(activity, activity.PackageName, photoFile));
+                        cameraIntent.PutExtra(MediaStore.ExtraOutput, FileProvider.GetUriForFile(activity, activity.PackageName, photoFile));
                     }
                     activity.StartActivityForResult(cameraIntent, requestImageCapture);
                 }
