@@ -33,7 +33,7 @@ namespace Skeleton.Mobile.Framework.Device.Droid.Picture
             {
                 // EXIF codes 6, 3 and 8 map to 90, 180 and 270 degrees; other values, including
                 // mirrored ones, leave the image unrotated.
-                var rotationValue = new ExifInterface(uri.Path).GetAttributeInt("Orientation", (int)Orientation.Normal);
+                var rotationValue = new ExifInterface(uri.Path).GetAttributeInt(ExifInterface.TagOrientation, (int)Orientation.Normal);
                 if (rotationValue == 6)
                 {
                     rotate = 90;
