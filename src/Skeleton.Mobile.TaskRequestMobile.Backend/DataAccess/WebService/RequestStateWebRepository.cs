@@ -115,8 +115,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 		private List<State> LoadAllRequestStates(RequestStateAllRequestOutput[] result)
 		{
 			List<State> list = new List<State>(result.Length);
-			RequestStateAllRequestOutput[] array = result;
-			foreach (RequestStateAllRequestOutput allowed in array)
+			foreach (RequestStateAllRequestOutput allowed in result)
 			{
 				// Rows without an ID are dropped, so the list can be shorter than the result; e.g.
 				// 5 rows with one null ID give 4 states.
