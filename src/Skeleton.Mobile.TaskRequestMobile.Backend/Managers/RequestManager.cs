@@ -220,13 +220,13 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Managers
         public async Task<bool> ChangeRequestState(RequestStateChange changeData)
         {
             // Disposed when the method returns, as in the other methods.
-            using var _repository = new RequestStateWebRepository();
+            using var repository = new RequestStateWebRepository();
             // False covers both a refused change and a handled exception.
             var result = false;
 
             try
             {
-                result = await _repository.ChangeRequestState(changeData, UserManager.Instance.CurrentUser.IdLogin);
+                result = await repository.ChangeRequestState(changeData, UserManager.Instance.CurrentUser.IdLogin);
 
                 return result;
             }
