@@ -69,7 +69,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 			return await source.Task;
 		}
 
-		public async Task<List<SimpleRequest>> SearchMyRequests(SearchParameters request, string[] states, string text, Guid idLogin, int idUser)
+		public async Task<List<SimpleRequest>> SearchMyRequests(SearchParameters parameters, string[] states, string text, Guid idLogin, int idUser)
 		{
 			var source = new TaskCompletionSource<List<SimpleRequest>>();
 
@@ -103,7 +103,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 
 			await ErrorLog.Instance.AddRecord(ErrorTypes.Information, "SearchMyRequests - Begin", false);
 
-			service.RequestAllMyWorkAsync(CreateRequestAllMyWorkInput(request, states, text, idLogin, idUser), source);
+			service.RequestAllMyWorkAsync(CreateRequestAllMyWorkInput(parameters, states, text, idLogin, idUser), source);
 
 			return await source.Task;
 		}
@@ -321,15 +321,15 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 					   };
 		}
 
-		protected virtual RequestAllMyWorkInput CreateRequestAllMyWorkInput(SearchParameters request, string[] states, string text, Guid idLogin, int idUser)
+		protected virtual RequestAllMyWorkInput CreateRequestAllMyWorkInput(SearchParameters parameters, string[] states, string text, Guid idLogin, int idUser)
 		{
 			return new RequestAllMyWorkInput
 					   {
-						   ID_Category = request.Category,
+						   ID_Category = parameters.Category,
 						   ID_Login = idLogin,
-						   ID_Project = request.Project,
+						   ID_Project = parameters.Project,
 						   ID_RequestStateArray = new ObservableCollection<string>(states),
-						   ID_Version = request.Version,
+						   ID_Version = parameters.Version,
 						   Text = text,
 						   ID_User = idUser
 					   };
