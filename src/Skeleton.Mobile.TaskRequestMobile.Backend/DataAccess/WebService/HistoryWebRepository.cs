@@ -29,7 +29,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
                 var exception = validations.CheckWebServiceResult(data.Error, data.Cancelled);
                 if (exception == null)
                 {
-                    await ErrorLog.Instance.AddRecord(Framework.Error.Log.ErrorTypes.Info, $"Count - {data.Result.Count}", string.Empty, "EntityLogAll - End");
+                    await ErrorLog.Instance.AddRecord(ErrorTypes.Info, $"Count - {data.Result.Count}", string.Empty, "EntityLogAll - End");
                     // Runs only when the result check returned no exception.
                     var items = LoadHistory(data.Result.ToArray());
                     source.SetResult(items);
@@ -43,7 +43,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
             // and the awaited task would never finish.
             service.EntityLogAllCompleted += completeDelegate;
 
-            await ErrorLog.Instance.AddRecord(Framework.Error.Log.ErrorTypes.Info, $"Object ID - {idObject} EntityType - {entityType}", string.Empty, "EntityLogAll - Begin");
+            await ErrorLog.Instance.AddRecord(ErrorTypes.Info, $"Object ID - {idObject} EntityType - {entityType}", string.Empty, "EntityLogAll - Begin");
             service.EntityLogAllAsync(new EntityLogAllInput() { ID_Login = idLogin, ID_EntityType = entityType, ID_Object = idObject }, source);
 
             // Completes only when the handler sets a result or exception; if the completion event
