@@ -27,7 +27,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Configuration
         /// <summary>
         /// Notifications point at the same production entry as the default service.
         /// </summary>
-        protected override byte NotificationtWebServiceId => (byte)WebServices.Production;
+        protected override byte NotificationtWebServiceId => WebServices.Production;
 
         /// <summary>
         /// Each read returns a fresh TaskRequestConfig instance.
