@@ -270,8 +270,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 						   Note = note,
 						   ID_UserTester =  request.Tester == null ? null as int? : request.Tester.ID,
 						   Estimate = request.GuessHours,
-						   DateDue = request.TermDate == null ? null as DateTime? : request.TermDate,
-						   DateReminder = request.ReminderDate == null ? null as DateTime? : request.ReminderDate
+						   DateDue = request.TermDate,
+						   DateReminder = request.ReminderDate
 					   };
 		}
 
@@ -298,8 +298,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
 						   IsInvoiced = request.IsInvoiced,
 						   Estimate = request.GuessHours,
 						   ID_UserTester = request.Tester == null ? null as int? : request.Tester.ID,
-						   DateDue = request.TermDate == null ? null as DateTime? : request.TermDate,
-						   DateReminder = request.ReminderDate == null ? null as DateTime? : request.ReminderDate
+						   DateDue = request.TermDate,
+						   DateReminder = request.ReminderDate
 					   };
 		}
 
