@@ -1,5 +1,5 @@
 using Skeleton.Mobile.Framework.Data.Manager;
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice;
+using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using System;

@@ -2,7 +2,7 @@ using Skeleton.Mobile.Framework.Data.Configuration;
 using Skeleton.Mobile.Framework.Data.SF.Contracts.WebRepositories;
 using Skeleton.Mobile.Framework.Data.SF.Managers;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Configuration;
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice;
+using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using System;
 using System.Threading;

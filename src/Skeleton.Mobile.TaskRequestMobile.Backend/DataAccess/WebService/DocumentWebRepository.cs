@@ -6,11 +6,10 @@ using System.Linq;
 using Skeleton.Mobile.Framework.Data.WebRepositories.WebService;
 using Skeleton.Mobile.Framework.Error.Log;
 using Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice;
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 
-namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
+namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
 {
     /// <summary>
     /// Represents web repository for documents

@@ -1,6 +1,5 @@
 using Skeleton.Mobile.Framework.Error.Log;
 using Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice;
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using System;
@@ -8,7 +7,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
+namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
 {
     internal class HistoryWebRepository : ServiceWebRepository
     {

@@ -1,5 +1,4 @@
 using Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice;
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using System;
@@ -7,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
+namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
 {
     /// <summary>
     /// Wraps the service's event-based async calls in awaitable tasks. Each method follows the same

@@ -2,12 +2,11 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Skeleton.Mobile.Framework.Error.Log;
 using Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice;
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using System;
 using System.Linq;
-namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
+namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
 {
 	public class RequestStateWebRepository : ServiceWebRepository
 	{

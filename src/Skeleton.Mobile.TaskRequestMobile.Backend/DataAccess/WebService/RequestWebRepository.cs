@@ -1,4 +1,3 @@
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using System;
@@ -12,7 +11,7 @@ using Skeleton.Mobile.Framework.Data.WebRepositories;
 using Skeleton.Mobile.Framework.Error.Log;
 using Version = Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching.Version;
 
-namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
+namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
 {
 	/// <summary>
 	/// Wraps the event-based WCF proxy calls in tasks: each public method subscribes a one-shot

@@ -1,13 +1,12 @@
 using Skeleton.Mobile.Framework.Error.Log;
 using Skeleton.Mobile.TaskRequestMobile.Backend.ApplicationWebservice;
-using Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 
-namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.Webservice
+namespace Skeleton.Mobile.TaskRequestMobile.Backend.DataAccess.WebService
 {
     /// <summary>
     /// The signed-in member's details (MemberDetailLogin): default project, roles and login date.
