@@ -91,8 +91,6 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             File.FileNameExtension = Name + "." + File.File.Extension;
         }
 
-        private string note;
-
         /// <summary>
         /// Popis
         /// </summary>
@@ -122,8 +120,6 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 FileNameChanged();
             }
         }
-
-        private bool isHidden;
 
         /// <summary>
         /// Má být příloha skrytá
