@@ -77,29 +77,29 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 
         public Command SearchCommand { get; private set; }
 
-        private void TileTap_Execute(object obj)
+        private void TileTap_Execute(object tappedTile)
         {
             ErrorLog.Instance.StartAddRecord(Framework.Error.Log.ErrorTypes.Debug, "Tile tapped");
 
-            if (obj != null)
+            if (tappedTile != null)
             {
-                if (obj as MenuItemViewModel != null)
+                if (tappedTile is MenuItemViewModel tile)
                 {
                     // Taps are ignored unless the main page is the RootPage, since navigation goes
                     // through it.
-                    if ((Application.Current?.MainPage as RootPage) != null)
+                    if (Application.Current?.MainPage is RootPage rootPage)
                     {
                         // A tile with a target page wins over its Click action; Click runs only
                         // when TargetType is null.
-                        if ((obj as MenuItemViewModel).TargetType != null)
+                        if (tile.TargetType != null)
                         {
-                            (Application.Current.MainPage as RootPage).MarkItemAsSelected((obj as MenuItemViewModel).TargetType);
+                            rootPage.MarkItemAsSelected(tile.TargetType);
                             return;
                         }
 
-                        if ((obj as MenuItemViewModel).Click != null)
+                        if (tile.Click != null)
                         {
-                            (obj as MenuItemViewModel).Click();
+                            tile.Click();
                             return;
                         }
 
