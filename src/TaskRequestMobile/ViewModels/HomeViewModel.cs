@@ -120,13 +120,13 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             
             if(result.Confirmed)
             {
-                int num;
+                int requestId;
 
                 // Only whole numbers open a task; "42" opens task 42, while "42a", empty input or
                 // a value beyond int range shows the error alert.
-                if(int.TryParse(result.InputText, out num))
+                if(int.TryParse(result.InputText, out requestId))
                 {
-                    TaskRequestPage.SafeGoToPage(new RequestDetailPage(num));
+                    TaskRequestPage.SafeGoToPage(new RequestDetailPage(requestId));
                 }
                 else
                 {

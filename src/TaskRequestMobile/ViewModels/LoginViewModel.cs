@@ -90,14 +90,14 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                         // A numeric data value opens that task's detail page above the request
                         // search view; any other value, including null, opens the request search
                         // view only.
-                        if (int.TryParse(data, out int num))
+                        if (int.TryParse(data, out int requestId))
                         {
                             // MainPage must be the new RootPage before the cast on the next line
                             // and before the detail page is pushed.
                             Application.Current.MainPage = new RootPage();
                             (Application.Current.MainPage as RootPage).MarkRequestSearchViewAsSelected();
 
-                            TaskRequestPage.SafeGoToPage(new RequestDetailPage(num));
+                            TaskRequestPage.SafeGoToPage(new RequestDetailPage(requestId));
                         }
                         else
                         {
@@ -112,12 +112,12 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             else
             {
                 // Same redirect rules as above, for a user who is already signed in.
-                if (int.TryParse(data, out int num))
+                if (int.TryParse(data, out int requestId))
                 {
                     Application.Current.MainPage = new RootPage();
                     (Application.Current.MainPage as RootPage).MarkRequestSearchViewAsSelected();
 
-                    TaskRequestPage.SafeGoToPage(new RequestDetailPage(num));
+                    TaskRequestPage.SafeGoToPage(new RequestDetailPage(requestId));
                 }
                 else
                 {
@@ -197,12 +197,12 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                         }
                         else
                         {
-                            if (int.TryParse(data, out int num))
+                            if (int.TryParse(data, out int requestId))
                             {
                                 Application.Current.MainPage = new RootPage();
                                 (Application.Current.MainPage as RootPage).MarkRequestSearchViewAsSelected();
 
-                                TaskRequestPage.SafeGoToPage(new RequestDetailPage(num));
+                                TaskRequestPage.SafeGoToPage(new RequestDetailPage(requestId));
                             }
                             else
                             {
