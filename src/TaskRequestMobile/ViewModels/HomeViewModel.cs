@@ -79,7 +79,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 
         private void TileTap_Execute(object tappedTile)
         {
-            ErrorLog.Instance.StartAddRecord(Framework.Error.Log.ErrorTypes.Debug, "Tile tapped");
+            ErrorLog.Instance.StartAddRecord(ErrorTypes.Debug, "Tile tapped");
 
             if (tappedTile != null)
             {
@@ -103,7 +103,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                             return;
                         }
 
-                        ErrorLog.Instance.StartAddRecord(Framework.Error.Log.ErrorTypes.Error, "Tile tapped - unknown situation");
+                        ErrorLog.Instance.StartAddRecord(ErrorTypes.Error, "Tile tapped - unknown situation");
                     }
                 }
             }

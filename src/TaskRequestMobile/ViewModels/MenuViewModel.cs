@@ -81,7 +81,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 MarkItemAsSelected(newSelectedItem);
             else
             {
-                ErrorLog.Instance.StartAddRecord(Framework.Error.Log.ErrorTypes.Warning, $"Type - {itemPageType}", "MenuViewModel.MarkItemAsSelected", "NewSelectedItem is null");
+                ErrorLog.Instance.StartAddRecord(ErrorTypes.Warning, $"Type - {itemPageType}", "MenuViewModel.MarkItemAsSelected", "NewSelectedItem is null");
             }
         }
 

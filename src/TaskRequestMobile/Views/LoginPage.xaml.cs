@@ -81,7 +81,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
         public override async Task OnPageLoaded()
         {
             await base.OnPageLoaded();
-            await ErrorLog.Instance.AddRecord(Skeleton.Mobile.Framework.Error.Log.ErrorTypes.Info, "LoginPage On Page Loaded");
+            await ErrorLog.Instance.AddRecord(ErrorTypes.Info, "LoginPage On Page Loaded");
 
 			if (BindingContext is LoginViewModel)
 			{
