@@ -83,17 +83,17 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
             await base.OnPageLoaded();
             await ErrorLog.Instance.AddRecord(ErrorTypes.Info, "LoginPage On Page Loaded");
 
-			if (BindingContext is LoginViewModel)
+			if (BindingContext is LoginViewModel viewModel)
 			{
                 if(!fromUrl)
                 {
-                    await (BindingContext as LoginViewModel).CheckPersistentLogin();
+                    await viewModel.CheckPersistentLogin();
                 }
 				else
 				{
                     // A page built from an incoming link takes this path, so it both restores a
                     // saved session and redirects; the parameterless page only restores.
-                    await (BindingContext as LoginViewModel).CheckPersistentLoginAndRedirect();
+                    await viewModel.CheckPersistentLoginAndRedirect();
 				}
 
 			}

@@ -30,8 +30,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views.Abstract
         {
             base.OnDisappearing();
 
-            if (this.BindingContext is CancellationViewModel)
-                (this.BindingContext as CancellationViewModel).Cancel();
+            if (this.BindingContext is CancellationViewModel viewModel)
+                viewModel.Cancel();
         }
 
         /// <summary>
@@ -42,8 +42,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views.Abstract
         {
             base.OnAppearing();
 
-            if (this.BindingContext is CancellationViewModel)
-                await (this.BindingContext as CancellationViewModel).CheckAndRefreshCanceledOperations();
+            if (this.BindingContext is CancellationViewModel viewModel)
+                await viewModel.CheckAndRefreshCanceledOperations();
         }
 
         /// <summary>
