@@ -10,12 +10,12 @@ namespace Skeleton.Mobile.TaskRequestMobile.Converters
         {
             // Non-string values pass through unchanged, so the binding receives the original
             // object.
-            if (value is string)
+            if (value is string state)
             {
                 // Matching is exact and case-sensitive; any state not listed falls through to the
                 // shared default colour below. The result is a hex string, not a Color, and relies
                 // on the target property converting it.
-                switch (value as string)
+                switch (state)
                 {
                     case "analyza":
                     case "schvalit":
