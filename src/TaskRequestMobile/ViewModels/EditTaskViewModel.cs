@@ -81,7 +81,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 				{
 					// Subscribers to TaskUpdatedMessage refresh the task before this page is
 					// popped.
-					MessagingCenter.Send(this as EditTaskViewModel, TaskUpdatedMessage);
+					MessagingCenter.Send(this, TaskUpdatedMessage);
 					await SkeletonMasterDetailPage.RootNavigationPage.PopAsync();
 				}
 			}

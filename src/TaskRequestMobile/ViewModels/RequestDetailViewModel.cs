@@ -19,10 +19,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
     public class RequestDetailViewModel : CancellationViewModel
     {
         /// <summary>
-        /// Casts to the backend User type; the cast yields null if the current user is of another
-        /// type.
+        /// Read from the current user each time it is used.
         /// </summary>
-        private bool isDeveloper => (UserManager.Instance.CurrentUser as Backend.Models.User).IsDeveloper;
+        private bool isDeveloper => UserManager.Instance.CurrentUser.IsDeveloper;
 
         /// <summary>
         /// Gets the histories.

@@ -383,7 +383,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 {
                     //Load project data
                     Project item = (await manager.LoadAllProjectItems()).
-                        Where(a => (a as IDItem<int>).ID == ProjectSelectedIdItem.ID).FirstOrDefault();
+                        Where(a => a.ID == ProjectSelectedIdItem.ID).FirstOrDefault();
 
                     // Project details are fetched only when DataManager does not have them yet.
                     // The code below reads them from DataManager.
@@ -391,7 +391,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                         await manager.LoadProject(item.ID);
                 }
                 //Get project data
-                currentProject = DataManager.GetProjects().Where(a => (a as IDItem<int>).ID == ProjectSelectedIdItem.ID).FirstOrDefault();
+                currentProject = DataManager.GetProjects().Where(a => a.ID == ProjectSelectedIdItem.ID).FirstOrDefault();
 
                 // ToList gives each setter its own list, so the "All" entry inserted there is not
                 // added to the project's collections.

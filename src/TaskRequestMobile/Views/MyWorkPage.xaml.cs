@@ -1,4 +1,3 @@
-using Skeleton.Mobile.Framework.Data.Models;
 using Skeleton.Mobile.TaskRequestMobile.Backend.Models.Searching;
 using Skeleton.Mobile.TaskRequestMobile.ViewModels;
 using Skeleton.Mobile.TaskRequestMobile.Views.Abstract;
@@ -72,7 +71,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
             Action<List<bool>> setResultCallback = new Action<List<bool>>(SetResultCallback);
             // Names are listed in the order of States, and the result flags come back in that same
             // order, one per state.
-            SafeGoToPage(new Components.MultiSelectPage(viewModel.States.Select(item => ((IDItem<string>)item).DisplayName).ToList(), viewModel.SelectedStatesIndexes, setResultCallback));
+            SafeGoToPage(new Components.MultiSelectPage(viewModel.States.Select(item => item.DisplayName).ToList(), viewModel.SelectedStatesIndexes, setResultCallback));
         }
 
         private void SetResultCallback(List<bool> bools)
