@@ -68,15 +68,14 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
 
         private void TapGestureRecognizer_OnTapped(object sender, EventArgs e)
         {
-            Action<List<bool>> setResultCallback = new Action<List<bool>>(SetResultCallback);
             // Names are listed in the order of States, and the result flags come back in that same
             // order, one per state.
-            SafeGoToPage(new Components.MultiSelectPage(viewModel.States.Select(item => item.DisplayName).ToList(), viewModel.SelectedStatesIndexes, setResultCallback));
+            SafeGoToPage(new Components.MultiSelectPage(viewModel.States.Select(item => item.DisplayName).ToList(), viewModel.SelectedStatesIndexes, SetResultCallback));
         }
 
-        private void SetResultCallback(List<bool> bools)
+        private void SetResultCallback(List<bool> selectedIndexes)
         {
-            viewModel.StatesSelected(bools);
+            viewModel.StatesSelected(selectedIndexes);
         }
     }
 }

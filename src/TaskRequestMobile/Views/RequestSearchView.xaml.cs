@@ -28,21 +28,19 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
         // ReSharper disable once InconsistentNaming
         private void TapGestureRecognizer_OnTapped(object sender, EventArgs e)
         {
-            Action<List<bool>> resultCallback = SetResultCallback;
-
             // The display names are listed in the order of viewModel.States, so the flags passed
             // back line up with States by index.
             SafeGoToPage(new MultiSelectPage(viewModel.States.Select(item => item.DisplayName).ToList(),
-                viewModel.SelectedStatesIndexes, resultCallback));
+                viewModel.SelectedStatesIndexes, SetResultCallback));
         }
 
         /// <summary>
         /// Receives one flag per state, in the same order as the display names handed to
         /// MultiSelectPage.
         /// </summary>
-        private void SetResultCallback(List<bool> bools)
+        private void SetResultCallback(List<bool> selectedIndexes)
         {
-            viewModel.StatesSelected(bools);
+            viewModel.StatesSelected(selectedIndexes);
         }
     }
 }
