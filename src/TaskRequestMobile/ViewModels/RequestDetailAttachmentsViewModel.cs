@@ -103,7 +103,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
 
         public async Task LoadActions()
         {
-            using (var d = new ManagerAssistant(this, AccessManager.Instance, string.Empty, true, false, true, true))
+            using (new ManagerAssistant(this, AccessManager.Instance, string.Empty, true, false, true, true))
             {
                 await AccessManager.Instance.LoadActions(RequestDetailPage.RequestId, "TR_Request", this.CancelToken);
 
@@ -234,7 +234,6 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         private async Task ReloadData()
         {
             var requestDetailManager = new RequestDetailManager();
-            var accessManager = new AccessManager();
 
             // Page access is checked first under the access manager; without the right the method
             // returns and the current list stays as it is.
