@@ -10,13 +10,13 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ImageAttachmentPage : TaskRequestPage
 	{
-        ImageAttachmentViewModel vM;
+        ImageAttachmentViewModel viewModel;
 
         public ImageAttachmentPage (Document attachment) : base(false)
 		{
 			InitializeComponent ();
-            vM = new ImageAttachmentViewModel(attachment);
-            BindingContext = vM;
+            viewModel = new ImageAttachmentViewModel(attachment);
+            BindingContext = viewModel;
 		}
 
         protected override async void OnAppearing()
@@ -24,7 +24,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
             base.OnAppearing();
             // The page is shown before this completes, so bound labels and the image stay empty
             // until LoadData finishes.
-            await vM.LoadData();
+            await viewModel.LoadData();
         }
 
         protected override void OnDisappearing()
@@ -32,7 +32,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
             base.OnDisappearing();
             // Clearing the bound Image releases the picture when the page closes; OnAppearing
             // reloads it through LoadData, so returning to the page shows it again.
-            vM.Image = null;
+            viewModel.Image = null;
         }
     }
 }

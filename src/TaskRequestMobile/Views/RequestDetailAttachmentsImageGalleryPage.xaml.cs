@@ -16,7 +16,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
         /// </summary>
         private List<Document> docs { get; }
 
-        RequestDetailAttachmentsImageGalleryViewModel vM;
+        RequestDetailAttachmentsImageGalleryViewModel viewModel;
         public RequestDetailAttachmentsImageGalleryPage(List<Document> docs)
         {
             InitializeComponent();
@@ -57,8 +57,8 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
         protected override CancellationViewModel CreateLoadingViewModel()
         {
             // The loading view model gets the same document list the tabs are built from.
-            vM = new RequestDetailAttachmentsImageGalleryViewModel(docs);
-            return vM;
+            viewModel = new RequestDetailAttachmentsImageGalleryViewModel(docs);
+            return viewModel;
         }
     }
 }
