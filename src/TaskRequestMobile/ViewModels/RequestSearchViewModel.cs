@@ -546,14 +546,14 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             // With forceDefault, or when no states are stored in the parameters, the fixed default
             // state IDs are used. Otherwise the stored states are kept, so reopening the screen
             // shows the previous choice.
-            var value = ((searchParameters.States?.Count > 0) && !forceDefault) ? searchParameters.States : new List<string>(new[] { "analyza", "schvalit", "novy", "doplnit", "vreseni", "opravit", "otestovat" });
+            var defaultStates = ((searchParameters.States?.Count > 0) && !forceDefault) ? searchParameters.States : new List<string>(new[] { "analyza", "schvalit", "novy", "doplnit", "vreseni", "opravit", "otestovat" });
 
             // Builds one flag per entry in States, in the same order, because StatesSelected maps
             // each flag index to States[i].
             SelectedStatesIndexes = new List<bool>();
             for (int i = 0; i < States.Count; i++)
             {
-                if (value.Contains(States[i].ID))
+                if (defaultStates.Contains(States[i].ID))
                     SelectedStatesIndexes.Add(true);
                 else
                     SelectedStatesIndexes.Add(false);
