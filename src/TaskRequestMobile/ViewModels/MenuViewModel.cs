@@ -116,7 +116,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
             get
             {
                 // Assumes a current user exists; with none this throws.
-                return Backend.Managers.UserManager.Instance.CurrentUser.UserDisplayName;
+                return UserManager.Instance.CurrentUser.UserDisplayName;
             }
 
         }
@@ -124,7 +124,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         /// <summary>
         /// The header with the user's name shows while a user is signed in.
         /// </summary>
-        public bool IsProfileInfoVisible => Backend.Managers.UserManager.Instance.CurrentUser != null;
+        public bool IsProfileInfoVisible => UserManager.Instance.CurrentUser != null;
 
     }
 }

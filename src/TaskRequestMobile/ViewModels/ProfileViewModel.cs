@@ -33,7 +33,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         public ProfileViewModel()
         {
             // Assumes a logged-in user; a null CurrentUser throws here.
-            var user = TaskRequestMobile.Backend.Managers.UserManager.Instance.CurrentUser;
+            var user = UserManager.Instance.CurrentUser;
 
             userName = user.UserDisplayName;
             email = user.Email;
@@ -55,7 +55,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
         /// </summary>
         private void EditProfileCommand_Execute()
         {
-            Device.OpenUri(new Uri($"https://tasks.example/Member/Settings.aspx?ID_Detail={Backend.Managers.UserManager.Instance.CurrentUser.ID}"));
+            Device.OpenUri(new Uri($"https://tasks.example/Member/Settings.aspx?ID_Detail={UserManager.Instance.CurrentUser.ID}"));
         }
 
         /// <summary>
