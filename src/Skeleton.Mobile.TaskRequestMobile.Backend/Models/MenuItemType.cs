@@ -12,10 +12,5 @@ namespace Skeleton.Mobile.TaskRequestMobile.Backend.Models
         RequestList,
         AboutApp,
         Logout,
-        Home = Homepage,
-        MyWorklist = MyWork,
-        List = RequestList,
-        About = AboutApp,
-        TR_Request_ALL = RequestList,
     }
 }

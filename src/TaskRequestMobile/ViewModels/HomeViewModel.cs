@@ -45,7 +45,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 {
                     // FirstOrDefault may return null when no such tile exists; List.Remove(null)
                     // then just returns false.
-                    MenuItems.Remove(MenuItems.FirstOrDefault(item => item.ItemType == Backend.Models.MenuItemType.TR_Request_ALL));
+                    MenuItems.Remove(MenuItems.FirstOrDefault(item => item.ItemType == Backend.Models.MenuItemType.RequestList));
                     // The page builds its tiles again if it has built them already.
                     OnPropertyChanged(nameof(MenuItems));
                 }

@@ -63,7 +63,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.ViewModels
                 // view model.
                 if (!await AccessManager.Instance.CheckAndLoad(null, "TR_Request", new CancellationTokenSource().Token, "TR_Request_ALL"))
                 {
-                    MenuItems.Remove(MenuItems.FirstOrDefault(item => item.ItemType == Backend.Models.MenuItemType.TR_Request_ALL));
+                    MenuItems.Remove(MenuItems.FirstOrDefault(item => item.ItemType == Backend.Models.MenuItemType.RequestList));
                 }
             }
         }

@@ -134,7 +134,7 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
 
             if (home)
             {
-                menuItems.Add(new MenuItemViewModel { Title = "Menu_Homepage".LocalizeResx(), ItemType = MenuItemType.Home, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf015", TargetType = typeof(HomePage), Selected = true });
+                menuItems.Add(new MenuItemViewModel { Title = "Menu_Homepage".LocalizeResx(), ItemType = MenuItemType.Homepage, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf015", TargetType = typeof(HomePage), Selected = true });
                 menuItems.Add(new MenuItemViewModel { Title = "Menu_Logout".LocalizeResx(), ItemType = MenuItemType.Logout, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf2f5", Click = () => { Logout(true); }, Selected = false });
             }
             else
@@ -144,9 +144,9 @@ namespace Skeleton.Mobile.TaskRequestMobile.Views
             }
 
             menuItems.Add(new MenuItemViewModel { Title = "Menu_AddTask".LocalizeResx(), ItemType = MenuItemType.AddTask, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf067", TargetType = typeof(AddTaskPage), Selected = false });
-            menuItems.Add(new MenuItemViewModel { Title = "Menu_MyWork".LocalizeResx(), ItemType = MenuItemType.MyWorklist, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf0b1", TargetType = typeof(MyRequestListPage), Selected = false });
-            menuItems.Add(new MenuItemViewModel { Title = "Menu_RequestList".LocalizeResx(), ItemType = MenuItemType.List, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf0ae", TargetType = typeof(RequestListPage), Selected = false });
-            menuItems.Add(new MenuItemViewModel { Title = "Menu_AboutApp".LocalizeResx(), ItemType = MenuItemType.About, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf129", TargetType = typeof(AboutAppPage), Selected = false });
+            menuItems.Add(new MenuItemViewModel { Title = "Menu_MyWork".LocalizeResx(), ItemType = MenuItemType.MyWork, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf0b1", TargetType = typeof(MyRequestListPage), Selected = false });
+            menuItems.Add(new MenuItemViewModel { Title = "Menu_RequestList".LocalizeResx(), ItemType = MenuItemType.RequestList, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf0ae", TargetType = typeof(RequestListPage), Selected = false });
+            menuItems.Add(new MenuItemViewModel { Title = "Menu_AboutApp".LocalizeResx(), ItemType = MenuItemType.AboutApp, FontFamily = "FontAwesome5FreeSolid", Icon = "\uf129", TargetType = typeof(AboutAppPage), Selected = false });
 
             // Menu order follows the numeric value of ItemType, not the order of the Add calls, so
             // reordering the enum reorders the menu.
